@@ -603,6 +603,21 @@ namespace PRILEDOR
             doc.Save(fs);
         }
 
+        public static void AddSiteToXML(String sitename)
+        {
+            XmlDocument doc = new XmlDocument();
+            fs.Position = 0;
+            doc.Load(fs);
+
+            XmlElement site = doc.CreateElement("Site");
+            site.SetAttribute("Name", sitename);
+            site.AppendChild(doc.CreateElement("Switches"));
+            doc.SelectSingleNode("/Library/Sites").AppendChild(site);
+
+            fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            doc.Save(fs);
+        }
+
         public static void updateSwitch(String sitename, String oldname, String newname, String ip, String username, String password, String enablepassword, String ConnType)
         {
             XmlDocument doc = new XmlDocument();

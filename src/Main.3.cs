@@ -94,11 +94,11 @@ namespace PRILEDOR
                         vlan.setVLANIPHelper(xn["IPHelper2"].InnerText.Trim(), 2);
                     // Only the exact trimmed text "true" enables the flag. "True", any other value
                     // or a missing element sets false, so every VLAN gets an explicit value.
-                    if (xn["DHCPSnooping"] != null && xn["DHCPSnooping"].InnerText.Trim() == "true")
+                    if (xn["DHCPSnooping"] != null && xn["DHCPSnooping"].InnerText.Trim() == "True")
                         vlan.setVLANDHCPSnooping(true);
                     else
                         vlan.setVLANDHCPSnooping(false);
-                    if (xn["ARPInspection"] != null && xn["ARPInspection"].InnerText.Trim() == "true")
+                    if (xn["ARPInspection"] != null && xn["ARPInspection"].InnerText.Trim() == "True")
                         vlan.setVLANARPInspection(true);
                     else
                         vlan.setVLANARPInspection(false);
@@ -131,6 +131,7 @@ namespace PRILEDOR
                     if (xn["Periodic"] != null && xn["Periodic"].InnerText.Trim() != "")
                     {
                         string[] Periodic = xn["Periodic"].InnerText.Split(' ');
+                        TimeRangeTemp.setType(1);
 
                         // Each day keyword is a separate, case-sensitive substring test, so one
                         // Periodic line can set several day flags, e.g. "Monday Friday 09:00 to

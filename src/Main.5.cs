@@ -19,7 +19,7 @@ namespace PRILEDOR
             ComboBox tmp = sender as ComboBox;
             // The combo's Name is the interface name. Single throws unless exactly one interface
             // matches.
-            Interface selInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getIfName() == tmp.Name).Single().Value;
+            Interface selInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getName() == tmp.Name).Single().Value;
             object selectedVoiceVLAN = tmp.SelectedItem;
             curSwitch.setIfVoiceVLAN(tmp.Name, ((ComboBoxItem)selectedVoiceVLAN).Text);
             selInterface.setIfVoiceVLAN(((ComboBoxItem)selectedVoiceVLAN).Text);
@@ -171,7 +171,7 @@ namespace PRILEDOR
             TableLayoutPanelSiteInfo.Controls.Add(labelWatt, 6, 0);
             int i = 1;
             double siteTotalWatt = 0;
-            this.SelectedSwitches.Clear();
+            SelectedSwitches.Clear();
             //popolo la tabella con i dati dei siti
             foreach (object x in switches)
             {
@@ -442,10 +442,10 @@ namespace PRILEDOR
             ComboBox tmpCB;
             tmpCB = sender as ComboBox;
             var tmpItem = tmpCB.SelectedItem;
-            // Single throws if no VLAN, or more than one, has the selected item's Value as its id.
+            // Single throws if no VLAN, or more than one, has the selected item's Text as its id.
             // curVLAN must be set before the selections below, because their change handlers
             // compare against it.
-            curVLAN = curSwitch.dictionaryVLAN.Where(w => w.Value.getVLANId() == ((ComboBoxItem)tmpItem).Value).Single().Value;
+            curVLAN = curSwitch.dictionaryVLAN.Where(w => w.Value.getVLANId() == ((ComboBoxItem)tmpItem).Text).Single().Value;
             textBoxVLANName.Text = curVLAN.getVLANName();
             buttonRemoveVLAN.Enabled = true;
 
@@ -572,7 +572,7 @@ namespace PRILEDOR
         private void textIfDescription_Leave(object sender, EventArgs e)
         {
             TextBox tmp = sender as TextBox;
-            Interface selInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getIfName() == tmp.Name).Single().Value;
+            Interface selInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getName() == tmp.Name).Single().Value;
             if (selInterface.getIfDescription() != tmp.Text)
             {
                 selInterface.setIfDescription(tmp.Text);
@@ -599,9 +599,9 @@ namespace PRILEDOR
             Button tmp = sender as Button;
             // Single throws when no interface has this button's name, so the else branch is
             // reached only for a stored null value.
-            if (curSwitch.dictionaryInterface.Where(w => w.Value.getIfName() == tmp.Name).Single().Value != null)
+            if (curSwitch.dictionaryInterface.Where(w => w.Value.getName() == tmp.Name).Single().Value != null)
             {
-                Interface tmpInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getIfName() == tmp.Name).Single().Value;
+                Interface tmpInterface = curSwitch.dictionaryInterface.Where(w => w.Value.getName() == tmp.Name).Single().Value;
                 IfOptionForm options = new IfOptionForm(tmpInterface, curSwitch);
                 options.Form1ApplyButton = buttonApply;
                 options.Show();

@@ -469,7 +469,7 @@ namespace PRILEDOR
                 Library.AppendChild(InstallIDModify);
 
                 // The field set here is sent as installID in the upgrade query.
-                this.installID = installID;
+                Main.installID = installID;
 
                 // Replace the old node with the new node.
                 if (InstallIDToEdit == null) { Library.AppendChild(InstallIDModify); }

@@ -21,7 +21,6 @@ namespace PRILEDOR
     using System.Management;
 
     using PRILEDOR.Properties;
-    using PRILEDOR.Graphics;
     public partial class Main : Form
     {
 
@@ -32,15 +31,6 @@ namespace PRILEDOR
         public static string path = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData)+"/PRILEDOR";
 
         public static ArrayList sites = new ArrayList();
-        public Switch curSwitch;
-        public static string[] switches;
-        public static string curSiteName;
-        public static string curSwitchName;
-        public static string curSelectedModel;
-        public static string curSelectedIOS;
-
-        public static string[] tmpLevel;
-        public static string tmpEWQObj, tmpEWQType;
 
 
         public static Dictionary<String, String> dictionaryBitToMask = new Dictionary<String, String>();
@@ -69,10 +59,6 @@ namespace PRILEDOR
         public static bool ver_pro = false;
         public static string version = "0.9";
 #endregion
-/// <summary>
-/// Passed to ProcessDiff for every comparison made by TextDiff.
-/// </summary>
-DifferenceEngine.DiffEngineLevel _level = 0;
 
         private void TextDiff(string sFile, string dFile)
         {

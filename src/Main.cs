@@ -399,8 +399,6 @@ namespace PRILEDOR
 
         private System.ComponentModel.BackgroundWorker backgroundWorkerRefreshSelected;
 
-        private System.ComponentModel.IContainer components;
-
         public static string[] switches;
 
         /// <summary>

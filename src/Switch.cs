@@ -4716,7 +4716,7 @@ namespace PRILEDOR
             stpportfastbpduguard.InnerText = GetSTPPortFastBpduguard().ToString();
             sw.AppendChild(stpportfastbpduguard);
 
-            XmlElement stpportfastbpdufilter = doc.CreateElement("STPPortFastbpdufilter");
+            XmlElement stpportfastbpdufilter = doc.CreateElement("STPPortFastBpdufilter");
             stpportfastbpdufilter.InnerText = GetSTPPortFastBpdufilter().ToString();
             sw.AppendChild(stpportfastbpdufilter);
 

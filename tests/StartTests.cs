@@ -1,0 +1,29 @@
+using System.IO;
+using System.Xml;
+using Xunit;
+
+namespace PRILEDOR.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void FirstStartCreatesTheLibraryAndKeepsTheLicenceOff()
+        {
+            using (App app = new App())
+            {
+                Ui.WaitForMessage("This is the first time you open PRILEDOR");
+                XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(app.Data, "PRILEDOR.xml"));
+                Assert.NotNull(doc.SelectSingleNode("/Library/Sites/Site[@Name='qcsite']/Switches"));
+                Assert.Equal("True", doc.SelectSingleNode("/Library/PreviewCMD").InnerText);
+                Assert.Equal("150", doc.SelectSingleNode("/Library/TimeoutMs").InnerText);
+                Assert.Equal("false", doc.SelectSingleNode("/Library/VerPRO").InnerText);
+                Assert.NotEqual("Linux", Main.installID);
+                Assert.False(Main.ver_pro || Main.ver_demo);
+                Assert.False(Ui.Get(() => app.Main.deviceTree.Enabled));
+                Assert.NotNull(Ui.OpenForm<Quick_connect>());
+                Assert.NotNull(Ui.OpenForm<Settings>());
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PRILEDOR.Tests
+{
+    /// <summary>
+    /// One UI thread for the whole run, with its message loop, as the program has. Tests post their
+    /// steps to it and wait on their own thread. Message boxes are answered as they appear and their
+    /// texts kept, so none blocks.
+    /// </summary>
+    public static class Ui
+    {
+        private static Control dispatcher;
+        public static readonly List<string> Messages = new List<string>();
+        public static DialogResult Answer = DialogResult.OK;
+
+        // Started on first use, not from a static constructor: the UI thread reads these fields.
+        private static void Start()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread ui = new Thread(() =>
+            {
+                dispatcher = new Control();
+                IntPtr handle = dispatcher.Handle;
+                ready.Set();
+                Application.Run();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            ready.WaitOne();
+            new Thread(AnswerMessageBoxes) { IsBackground = true }.Start();
+        }
+
+        private static void AnswerMessageBoxes()
+        {
+            while (true)
+            {
+                Thread.Sleep(50);
+                try
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        lock (Messages)
+                            Messages.Add((string)text.GetValue(box));
+                        box.BeginInvoke(new Action(() => box.DialogResult = Answer));
+                        Thread.Sleep(100);
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // The list of open forms changed while it was read: look again.
+                }
+            }
+        }
+
+        public static void Run(Action action)
+        {
+            Get(() => { action(); return 0; });
+        }
+
+        public static T Get<T>(Func<T> func)
+        {
+            lock (Messages)
+                if (dispatcher == null)
+                    Start();
+            T result = default(T);
+            Exception error = null;
+            dispatcher.Invoke(new Action(() =>
+            {
+                try { result = func(); }
+                catch (Exception e) { error = e; }
+            }));
+            if (error != null)
+                throw new Exception("On the UI thread: " + error.Message, error);
+            return result;
+        }
+
+        /// <summary>Waits, letting the UI thread run, until the condition holds on it.</summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 60)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!Get(condition))
+            {
+                Assert.True(DateTime.Now < end, "Timed out waiting");
+                Thread.Sleep(100);
+            }
+        }
+
+        public static void WaitForMessage(string text, int seconds = 60)
+        {
+            WaitFor(() => HasMessage(text), seconds);
+        }
+
+        public static bool HasMessage(string text)
+        {
+            lock (Messages)
+                return Messages.Any(m => m.Contains(text));
+        }
+
+        public static void ClearMessages()
+        {
+            lock (Messages)
+                Messages.Clear();
+        }
+
+        public static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
+        }
+
+        /// <summary>Calls a form's event handler or other private method, as its control would.</summary>
+        public static object Call(object obj, string method, params object[] args)
+        {
+            try
+            {
+                return obj.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(obj, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        public static T OpenForm<T>() where T : Form
+        {
+            return Get(() => Application.OpenForms.OfType<T>().LastOrDefault());
+        }
+
+        public static string TempDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "priledor-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
