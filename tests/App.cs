@@ -16,23 +16,30 @@ namespace PRILEDOR.Tests
 
         public const string Settings = "<Debug>False</Debug><PreviewCMD>True</PreviewCMD><TimeoutMs>150</TimeoutMs><KeepConfig>True</KeepConfig><MaxSavedConfig>20</MaxSavedConfig><InstallID>Windows</InstallID><VerPRO>false</VerPRO><VerDemo>false</VerDemo>";
 
-        /// <param name="sites">Site elements for an existing library; null starts on an empty folder.</param>
-        public App(string sites = null, string settings = Settings)
+        /// <param name="sites">Site elements for a new library; null starts on an empty folder.</param>
+        /// <param name="data">The data folder of an earlier start, to start again on it.</param>
+        public App(string sites = null, string settings = Settings, string data = null)
         {
-            Data = Ui.TempDir();
+            Data = data ?? Ui.TempDir();
             if (sites != null)
                 File.WriteAllText(Path.Combine(Data, "PRILEDOR.xml"), "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Library><Sites><Site Name=\"qcsite\"><Switches /></Site>" + sites + "</Sites>" + settings + "</Library>");
-            Main.path = Data;
-            // Statics the program fills once per process.
-            Main.dictionaryBitToMask.Clear();
-            Main.IfSel.Clear();
-            Main.curSiteName = null;
-            Main.curSwitchName = null;
-            Main.firstSwitchConfigPath = null;
-            Main.secondSwitchConfigPath = null;
             Ui.ClearMessages();
             Ui.Answer = DialogResult.OK;
-            Main = Ui.Get(() => { Main m = new Main(); m.Show(); return m; });
+            Main = Ui.Get(() =>
+            {
+                // Main's statics are first touched here, on the UI thread, as in the program.
+                Main.path = Data;
+                // Statics the program fills once per process.
+                Main.dictionaryBitToMask.Clear();
+                Main.IfSel.Clear();
+                Main.curSiteName = null;
+                Main.curSwitchName = null;
+                Main.firstSwitchConfigPath = null;
+                Main.secondSwitchConfigPath = null;
+                Main m = new Main();
+                m.Show();
+                return m;
+            });
         }
 
         public T Field<T>(string name)

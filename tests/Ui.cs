@@ -91,7 +91,8 @@ namespace PRILEDOR.Tests
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!Get(condition))
             {
-                Assert.True(DateTime.Now < end, "Timed out waiting");
+                lock (Messages)
+                    Assert.True(DateTime.Now < end, "Timed out waiting; messages shown: " + String.Join(" | ", Messages));
                 Thread.Sleep(100);
             }
         }
