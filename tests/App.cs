@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Xunit;
 
 namespace PRILEDOR.Tests
 {
@@ -63,13 +64,20 @@ namespace PRILEDOR.Tests
             return Ui.Get(() => { Main.fs.Position = 0; return new StreamReader(Main.fs).ReadToEnd(); });
         }
 
+        /// <summary>
+        /// Disposes the other forms without their closing events (Quick connect's would load the
+        /// switch again), then closes Main, which closes its files.
+        /// </summary>
         public void Dispose()
         {
             Ui.Run(() =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    form.Close();
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != Main).ToList())
+                    form.Dispose();
+                Main.Close();
             });
+            lock (Ui.Messages)
+                Assert.True(Ui.Errors.Count == 0, "The program threw: " + String.Join(" | ", Ui.Errors));
         }
     }
 }

@@ -20,6 +20,8 @@ namespace PRILEDOR.Tests
     {
         private static Control dispatcher;
         public static readonly List<string> Messages = new List<string>();
+        // Exceptions thrown by the program's event handlers on the UI thread.
+        public static readonly List<Exception> Errors = new List<Exception>();
         public static DialogResult Answer = DialogResult.OK;
 
         // Started on first use, not from a static constructor: the UI thread reads these fields.
@@ -30,6 +32,7 @@ namespace PRILEDOR.Tests
             {
                 dispatcher = new Control();
                 IntPtr handle = dispatcher.Handle;
+                Application.ThreadException += (sender, e) => { lock (Messages) Errors.Add(e.Exception); };
                 ready.Set();
                 Application.Run();
             });
@@ -92,7 +95,7 @@ namespace PRILEDOR.Tests
             while (!Get(condition))
             {
                 lock (Messages)
-                    Assert.True(DateTime.Now < end, "Timed out waiting; messages shown: " + String.Join(" | ", Messages));
+                    Assert.True(DateTime.Now < end, "Timed out waiting; messages shown: " + String.Join(" | ", Messages) + "; errors: " + String.Join(" | ", Errors));
                 Thread.Sleep(100);
             }
         }
@@ -111,7 +114,10 @@ namespace PRILEDOR.Tests
         public static void ClearMessages()
         {
             lock (Messages)
+            {
                 Messages.Clear();
+                Errors.Clear();
+            }
         }
 
         public static T Field<T>(object obj, string name)

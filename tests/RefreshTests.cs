@@ -1,0 +1,101 @@
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Xunit;
+
+namespace PRILEDOR.Tests
+{
+    /// <summary>Quick connect and the refresh of a switch over Telnet and over HTTP.</summary>
+    public class RefreshTests
+    {
+        [Fact]
+        public void QuickConnectOverTelnetLoadsTheSwitch()
+        {
+            using (Switches switches = new Switches())
+            using (App app = new App(""))
+            {
+                Switches.Sw1Telnet(app);
+                Switch sw = app.Main.curSwitch;
+                Assert.Equal("WS-C2960-24TT-L", sw.GetModel());
+                Assert.Equal("12.2(55)SE5", sw.GetVersion());
+                Assert.Equal(new[] { "Fa0/1", "Fa0/2", "Fa0/3", "Fa0/4", "Gi0/1" }, sw.interfaces.Select(i => i.getName()));
+                Assert.Equal("10", Switches.Port(app, "Fa0/2").getIfAccessVLAN());
+                Assert.Equal("20", Switches.Port(app, "Fa0/2").getIfVoiceVLAN());
+                Assert.Equal("bpduguard", Switches.Port(app, "Fa0/3").getErrDisCause());
+                Assert.Equal(new[] { "1", "10", "20", "99" }, sw.VLANs.Select(v => v.getVLANId()));
+                Assert.Equal("10.0.10.50", sw.dictionaryVLAN["10"].getVLANIP());
+                Assert.Equal("transparent", sw.GetVTPMode());
+                Assert.Equal("10.0.0.1", sw.GetDefaultGateway());
+                Assert.Contains("SW2", sw.CDP.Select(c => c.getDeviceID()));
+
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(app.Xml());
+                XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name='qcsite']/Switches/Switch[@Name='qcswitch']");
+                Assert.Equal("127.0.0.2", node["IP"].InnerText);
+                Assert.Equal(5, node.SelectNodes("Interfaces/Interface").Count);
+                Assert.Single(Directory.GetFiles(Path.Combine(app.Data, "Sites/qcsite/qcswitch"), "*.cfg"));
+                Assert.Equal("Working on 127.0.0.2", Ui.Get(() => app.Field<System.Windows.Forms.Label>("labelConnectedTo").Text));
+            }
+        }
+
+        [Fact]
+        public void RefreshOverHttpReadsTheSwitch()
+        {
+            using (Switches switches = new Switches())
+            using (App app = new App(""))
+            {
+                Switches.QuickConnect(app, Switches.Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
+                Switch sw = app.Main.curSwitch;
+                Assert.Equal("WS-C2960X-24PS-L", sw.GetModel());
+                Assert.Equal(new[] { "Gi1/0/1", "Gi1/0/2", "Gi1/0/3", "Gi1/0/4" }, sw.interfaces.Select(i => i.getName()));
+                Assert.False(Switches.Port(app, "Gi1/0/3").getLinkStatus());
+                Assert.Equal("10.0.30.2", sw.dictionaryVLAN["30"].getVLANIP());
+                Assert.Equal("server", sw.GetVTPMode());
+                Assert.Contains("SW1", sw.CDP.Select(c => c.getDeviceID()));
+            }
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndNothingIsSaved()
+        {
+            using (Switches switches = new Switches())
+            using (App app = new App(""))
+            {
+                Switches.QuickConnect(app, Switches.Sw1, "admin", "wrong", "en", "Telnet");
+                Assert.True(Ui.HasMessage("Switch authentication failed"));
+                XmlDocument doc = new XmlDocument();
+                doc.LoadXml(app.Xml());
+                XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name='qcsite']/Switches/Switch[@Name='qcswitch']");
+                Assert.Equal("0", node["LastRefresh"].InnerText);
+                Assert.Empty(node.SelectNodes("Interfaces/Interface"));
+            }
+        }
+
+        [Fact]
+        public void NoSwitchAtTheAddressFailsToConnect()
+        {
+            using (App app = new App(""))
+            {
+                Switches.QuickConnect(app, "127.0.0.9", "admin", "pw", "en", "Telnet");
+                Assert.True(Ui.HasMessage("Switch connection failed"));
+            }
+        }
+
+        [Fact]
+        public void QuickConnectRefusesABadAddress()
+        {
+            using (App app = new App(""))
+            {
+                Quick_connect qc = Ui.OpenForm<Quick_connect>();
+                Ui.Run(() =>
+                {
+                    Ui.Field<System.Windows.Forms.TextBox>(qc, "textBoxIP").Text = "10.0.0.256";
+                    Ui.Call(qc, "buttonConnect_Click", qc, System.EventArgs.Empty);
+                });
+                Ui.WaitForMessage("Invalid IP address");
+                Assert.DoesNotContain("qcswitch", app.Xml());
+                Assert.False(Ui.Get(() => qc.IsDisposed));
+            }
+        }
+    }
+}
