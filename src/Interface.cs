@@ -5,8 +5,8 @@ namespace PRILEDOR
 {
     /// <summary>
     /// Holds the settings read or edited for one switch port. Most fields stay null until their
-    /// setters run, except errdisCause, which starts as an empty string, and macs, which starts as
-    /// an empty list.
+    /// setters run, except errdisCause and the EW time-ranges, which start as empty strings, and
+    /// macs, which starts as an empty list.
     /// </summary>
     public class Interface : Switch
     {
@@ -46,9 +46,9 @@ namespace PRILEDOR
         private string EWLevel;
         private string EWLevel2;
         private string EWLevel3;
-        private string EWLevelTR;
-        private string EWLevelTR2;
-        private string EWLevelTR3;
+        private string EWLevelTR = "";
+        private string EWLevelTR2 = "";
+        private string EWLevelTR3 = "";
         private string sourceSession;
         private string destSession;
         /// <summary>

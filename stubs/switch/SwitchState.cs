@@ -427,6 +427,11 @@ namespace StandInSwitch
             }
             string k = Key(x);
             int at = list.FindIndex(e => e.Sub == null && Key(e.Text) == k);
+            if (at < 0 && Regex.IsMatch(x, @"^energywise level \d+$"))
+            {
+                // IOS shows the plain level before the recurring ones.
+                at = list.FindIndex(e => e.Sub == null && e.Text.StartsWith("energywise level "));
+            }
             int removed = list.RemoveAll(e => e.Sub == null && Key(e.Text) == k);
             if (!neg)
             {
