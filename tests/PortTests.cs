@@ -109,5 +109,80 @@ namespace PRILEDOR.Tests
                 Assert.Equal("8", fa02.getIfEWLevel());
             }
         }
+    
+        [Fact]
+        public void ATimeRangeMadeFromTheOptionsIsOnTheSwitch()
+        {
+            using (Switches switches = new Switches())
+            using (App app = new App(""))
+            {
+                Switches.Sw1Telnet(app);
+                IfOptionForm options = Options(app, "Fa0/2");
+                Ui.Run(() => Ui.Call(options, "pictureBox1_Click", options, EventArgs.Empty));
+                TimeRangeForm form = Ui.OpenForm<TimeRangeForm>();
+                Ui.Run(() => Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty));
+                Ui.WaitForMessage("Please set a name");
+                Ui.Run(() =>
+                {
+                    Ui.Field<TextBox>(form, "textBoxName").Text = "NIGHT";
+                    Ui.Field<TextBox>(form, "textBoxStart").Text = "22:00";
+                    Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty);
+                });
+                Ui.WaitForMessage("Please set start and end time");
+                Ui.Run(() =>
+                {
+                    Select(Ui.Field<ComboBox>(form, "comboBoxDays"), "daily");
+                    Ui.Field<TextBox>(form, "textBoxEnd").Text = "23:30";
+                    Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty);
+                });
+                Assert.True(Ui.Get(() => form.IsDisposed));
+                Assert.Equal("NIGHT", Ui.Get(() => Ui.Field<ComboBox>(options, "comboBoxTimeRange1").SelectedItem.ToString()));
+                Assert.True(Ui.Get(() => Ui.Field<ComboBox>(options, "comboBoxTimeRange3").FindStringExact("NIGHT") >= 0));
+                Assert.True(Ui.Get(() => app.Field<Button>("buttonApply").Enabled));
+
+                Switches.Apply(app);
+                Switches.Refresh(app);
+                TimeRange night = app.Main.curSwitch.dictionaryTimeRange["NIGHT"];
+                Assert.True(night.getDays("daily"));
+                Assert.Equal("22:00", night.getStartTime());
+                Assert.Equal("23:30", night.getEndTime());
+            }
+        }
+
+        [Fact]
+        public void AnInterfaceRangeIsCreatedAndDeleted()
+        {
+            using (Switches switches = new Switches())
+            using (App app = new App(""))
+            {
+                Switches.Sw1Telnet(app);
+                CheckBox fa03 = Switches.Cell<CheckBox>(app, "Fa0/3", 0);
+                Ui.Run(() => fa03.Checked = true);
+                app.Click("buttonIfGroup_Click");
+                FormIfGroup group = Ui.OpenForm<FormIfGroup>();
+                Ui.Run(() => Ui.Call(group, "buttonCreate_Click", group, EventArgs.Empty));
+                Ui.WaitForMessage("Please select at least two interfaces");
+                Ui.Run(() => group.Dispose());
+
+                CheckBox fa04 = Switches.Cell<CheckBox>(app, "Fa0/4", 0);
+                Ui.Run(() => fa04.Checked = true);
+                app.Click("buttonIfGroup_Click");
+                group = Ui.OpenForm<FormIfGroup>();
+                Ui.Run(() =>
+                {
+                    Ui.Field<TextBox>(group, "textBoxName").Text = "Desks";
+                    Ui.Call(group, "buttonCreate_Click", group, EventArgs.Empty);
+                });
+                string range = "range Fa0/3 , Fa0/4";
+                TableLayoutPanel grid = app.Field<TableLayoutPanel>("tableLayoutPanelInterfaces");
+                Assert.True(Ui.Get(() => grid.Controls.OfType<Label>().Any(l => l.Text == "Desks")));
+                Assert.Equal("Range", Switches.Port(app, range).getIfType());
+                Assert.Contains("Name=\"" + range + "\"", app.Xml());
+
+                IfOptionForm options = Options(app, range);
+                Ui.Run(() => Ui.Call(options, "buttonDeleteRange_Click", options, EventArgs.Empty));
+                Assert.DoesNotContain("Name=\"" + range + "\"", app.Xml());
+            }
+        }
     }
 }
