@@ -793,14 +793,13 @@ namespace PRILEDOR
                 chkValue = "Disabled";
             // A change is queued only when the new value differs from the recorded one, so setting
             // the current state again queues nothing. The checkbox Name must be a key of
-            // dictionaryErrDisDet and match exactly one value in dictionaryErrDisFunc, or Single
-            // throws.
+            // dictionaryErrDisDet and of dictionaryErrDisFunc, or Single throws.
             if (curSwitch.dictionaryErrDisDet.Where(Det => Det.Key == tmp.Name).Single().Value != chkValue)
             {
                 // The command is issued with the function key that dictionaryErrDisFunc maps to
                 // this checkbox name. The recorded state is then replaced by removing the entry
                 // and adding it again, so the next toggle compares against the new state.
-                curSwitch.setErrDisDet(curSwitch.dictionaryErrDisFunc.Where(ErrDisName => ErrDisName.Value == tmp.Name).Single().Value, tmp.Checked);
+                curSwitch.setErrDisDet(curSwitch.dictionaryErrDisFunc.Where(ErrDisName => ErrDisName.Key == tmp.Name).Single().Value, tmp.Checked);
                 curSwitch.dictionaryErrDisDet.Remove(tmp.Name);
                 if (tmp.Checked == true)
                     curSwitch.dictionaryErrDisDet.Add(tmp.Name, "Enabled");
@@ -829,7 +828,7 @@ namespace PRILEDOR
             if (curSwitch.dictionaryErrDisRec.Where(Rec => Rec.Key == tmp.Name).Single().Value != chkValue)
             {
                 curSwitch.setErrDisRec(curSwitch.dictionaryErrDisFunc.Where(ErrDisName
-                                                  => ErrDisName.Value == tmp.Name).Single().Value, tmp.Checked);
+                                                  => ErrDisName.Key == tmp.Name).Single().Value, tmp.Checked);
                 curSwitch.dictionaryErrDisRec.Remove(tmp.Name);
                 if (tmp.Checked == true)
                     curSwitch.dictionaryErrDisRec.Add(tmp.Name, "Enabled");

@@ -442,6 +442,9 @@ namespace PRILEDOR
             ComboBox tmpCB;
             tmpCB = sender as ComboBox;
             var tmpItem = tmpCB.SelectedItem;
+            // Removing the selected VLAN from the list raises this with nothing selected.
+            if (tmpItem == null)
+                return;
             // Single throws if no VLAN, or more than one, has the selected item's Text as its id.
             // curVLAN must be set before the selections below, because their change handlers
             // compare against it.

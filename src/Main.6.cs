@@ -692,7 +692,7 @@ namespace PRILEDOR
 
         private void checkBoxdot1xRadius_CheckedChanged(object sender, EventArgs e)
         {
-            if (curSwitch.getDot1xAuthControl() != checkBoxdot1xRadius.Checked)
+            if (curSwitch.getDot1xRadius() != checkBoxdot1xRadius.Checked)
             {
                 curSwitch.changeDot1xRadius(checkBoxdot1xRadius.Checked);
                 curSwitch.setDot1xRadius(checkBoxdot1xRadius.Checked);
