@@ -5,8 +5,8 @@ namespace PRILEDOR
 {
     /// <summary>
     /// Holds the settings read or edited for one switch port. Most fields stay null until their
-    /// setters run, except errdisCause and the EW time-ranges, which start as empty strings, and
-    /// macs, which starts as an empty list.
+    /// setters run, except errdisCause and the EW name, keywords and time-ranges, which start as
+    /// empty strings, and macs, which starts as an empty list.
     /// </summary>
     public class Interface : Switch
     {
@@ -35,12 +35,12 @@ namespace PRILEDOR
         private string ifType;
 
         // EW
-        private string EWKeywords;
+        private string EWKeywords = "";
         /// <summary>
         /// The EW fields hold three alert levels (EWLevel, EWLevel2, EWLevel3), each paired by its
         /// suffix with a time-range name (EWLevelTR, EWLevelTR2, EWLevelTR3).
         /// </summary>
-        private string EWName;
+        private string EWName = "";
 
         private bool EWDisabled;
         private string EWLevel;

@@ -239,8 +239,8 @@ namespace PRILEDOR
                     if (xn["DeviceID"] != null && xn["DeviceID"].InnerText.Trim() != "")
                         ew = curSwitch.addEnergyWiseEntry(xn["DeviceID"].InnerText);
 
-                    if (xn["DeviceID"] != null && xn["DeviceID"].InnerText.Trim() != "")
-                        ew.setName(xn["DeviceID"].InnerText.Trim());
+                    if (xn["Name"] != null && xn["Name"].InnerText.Trim() != "")
+                        ew.setName(xn["Name"].InnerText.Trim());
                     if (xn["Interface"] != null && xn["Interface"].InnerText.Trim() != "")
                         ew.setInterface(xn["Interface"].InnerText.Trim());
                     if (xn["WattUsed"] != null && xn["WattUsed"].InnerText.Trim() != "")
@@ -285,12 +285,14 @@ namespace PRILEDOR
             Label tmp = sender as Label;
 
             bool swFind = false;
-            // Single throws if the current switch's site is not a key in dictionarySites, so the
-            // site must be registered before neighbour labels can be double-clicked.
-            ArrayList tmp_array = dictionarySites.Single<KeyValuePair<string, ArrayList>>(x => x.Key == curSwitch.GetSite()).Value;
-            foreach (string item in tmp_array)
-                if(tmp.Text == item)
-                    swFind = true;
+            // The quick connect site is not in dictionarySites: tmp_array stays null and the
+            // neighbour is added to it in the XML only.
+            ArrayList tmp_array;
+            dictionarySites.TryGetValue(curSwitch.GetSite(), out tmp_array);
+            if (tmp_array != null)
+                foreach (string item in tmp_array)
+                    if(tmp.Text == item)
+                        swFind = true;
 
             // A neighbour already listed in this site is opened in place. Otherwise it is created
             // as a new switch below.

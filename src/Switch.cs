@@ -4956,7 +4956,11 @@ namespace PRILEDOR
                     ewlevels.InnerText = "";
                 ew.AppendChild(ewlevels);
 
-                XmlElement ewname = doc.CreateElement("DeviceID");
+                XmlElement ewid = doc.CreateElement("DeviceID");
+                ewid.InnerText = tmp.getDeviceID();
+                ew.AppendChild(ewid);
+
+                XmlElement ewname = doc.CreateElement("Name");
                 ewname.InnerText = tmp.getName();
                 ew.AppendChild(ewname);
 

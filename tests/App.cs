@@ -43,6 +43,29 @@ namespace PRILEDOR.Tests
             });
         }
 
+        /// <summary>A library site's XML, holding switches given as name, IP, username, password, enable password.</summary>
+        public static string Site(string name, params string[][] switches)
+        {
+            string xml = "<Site Name=\"" + name + "\"><Switches>";
+            foreach (string[] sw in switches)
+                xml += "<Switch Name=\"" + sw[0] + "\"><IP>" + sw[1] + "</IP><Username>" + sw[2] + "</Username><Password>" + sw[3] + "</Password><EnablePassword>" + sw[4] + "</EnablePassword><ConnType>Telnet</ConnType><LastRefresh>0</LastRefresh></Switch>";
+            return xml + "</Switches></Site>";
+        }
+
+        public static readonly string[] Sw1 = { "sw1", Switches.Sw1, "admin", "pw", "en" };
+        public static readonly string[] Sw2 = { "sw2", Switches.Sw2, "netadmin", "sw2pw", "sw2en" };
+
+        /// <summary>Double-clicks a node of the library tree, as deviceTree_DoubleClick takes it.</summary>
+        public void Open(string site, string sw = null)
+        {
+            Ui.Run(() =>
+            {
+                TreeNode node = Main.deviceTree.Nodes[site];
+                Main.deviceTree.SelectedNode = sw == null ? node : node.Nodes[sw];
+                Ui.Call(Main, "deviceTree_DoubleClick", Main.deviceTree, EventArgs.Empty);
+            });
+        }
+
         public T Field<T>(string name)
         {
             return Ui.Field<T>(Main, name);

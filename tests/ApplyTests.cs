@@ -7,7 +7,7 @@ using Xunit;
 namespace PRILEDOR.Tests
 {
     /// <summary>Apply with the Review preview, and Save to flash.</summary>
-    public class ApplyTests
+    public class ApplyTests : UiTest
     {
         [Fact]
         public void AQueuedChangeReachesTheSwitchThroughReview()

@@ -6,7 +6,7 @@ using Xunit;
 namespace PRILEDOR.Tests
 {
     /// <summary>The interface grid, the port Options dialog, time ranges and interface ranges.</summary>
-    public class PortTests
+    public class PortTests : UiTest
     {
         [Fact]
         public void GridChangesAreAppliedToThePorts()

@@ -6,7 +6,7 @@ using Xunit;
 namespace PRILEDOR.Tests
 {
     /// <summary>Quick connect and the refresh of a switch over Telnet and over HTTP.</summary>
-    public class RefreshTests
+    public class RefreshTests : UiTest
     {
         [Fact]
         public void QuickConnectOverTelnetLoadsTheSwitch()

@@ -12,7 +12,7 @@ namespace PRILEDOR.Tests
     /// Settings, licence activation and the version check. The outside web services are the
     /// stand-in of stubs/web, reached as the program's HTTP proxy.
     /// </summary>
-    public class SettingsTests
+    public class SettingsTests : UiTest
     {
         private static void UseWebStandIn(int port)
         {

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace PRILEDOR.Tests
 {
-    public class StartTests
+    public class StartTests : UiTest
     {
         [Fact]
         public void FirstStartCreatesTheLibraryAndKeepsTheLicenceOff()

@@ -6,7 +6,7 @@ using Xunit;
 namespace PRILEDOR.Tests
 {
     /// <summary>The tabs that change the whole switch: VLAN, Err disable, Routing and Misc.</summary>
-    public class SwitchSettingsTests
+    public class SwitchSettingsTests : UiTest
     {
         private static void Select(ComboBox combo, string text)
         {
@@ -119,6 +119,7 @@ namespace PRILEDOR.Tests
                     if (connType == "HTTP")
                         Switches.Sw1Http(app);
                     Ui.Run(() => list.Controls.Clear());
+                    Switches.WaitForProgress(app);
                     app.Click("buttonRefreshErrDis_Click");
                     Ui.WaitFor(() => list.Controls.OfType<Label>().Any(l => l.Text == "bpduguard"));
                     Assert.True(Ui.Get(() => list.Controls.OfType<Label>().Any(l => l.Text == "FastEthernet0/3")));
@@ -194,16 +195,10 @@ namespace PRILEDOR.Tests
                 Assert.Equal("", sw.getRadius2IP());
                 Assert.Equal("lab", sw.getsnmpCommunity());
                 Assert.False(sw.getsnmpWriteable());
-                string config = System.IO.File.ReadAllText(Directory(app));
+                string config = Switches.SavedConfig(app);
                 Assert.DoesNotContain("dot1x system-auth-control", config);
                 Assert.DoesNotContain("aaa authentication dot1x default group radius", config);
             }
-        }
-
-        // The newest saved running-config of the quick connect switch.
-        private static string Directory(App app)
-        {
-            return new System.IO.DirectoryInfo(System.IO.Path.Combine(app.Data, "Sites/qcsite/qcswitch")).GetFiles("*.cfg").OrderByDescending(f => f.LastWriteTimeUtc).First().FullName;
         }
     }
 }

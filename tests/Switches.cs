@@ -19,7 +19,7 @@ namespace PRILEDOR.Tests
         public Switches()
         {
             string dir = Ui.TempDir();
-            string stubs = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/switch");
+            string stubs = AppDomain.CurrentDomain.BaseDirectory;
             State1 = Path.Combine(dir, "sw1.txt");
             State2 = Path.Combine(dir, "sw2.txt");
             File.Copy(Path.Combine(stubs, "sw1.txt"), State1);
@@ -72,9 +72,19 @@ namespace PRILEDOR.Tests
             QuickConnect(app, Sw1, "admin", "pw", "en", "HTTP");
         }
 
+        /// <summary>
+        /// Waits for the refresh and for the progress bar's worker: while that one runs, the
+        /// other refresh buttons start nothing.
+        /// </summary>
         public static void WaitForRefresh(App app)
         {
             Ui.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerGetSwitchData").IsBusy && app.Field<Button>("buttonRefresh").Enabled, 120);
+            WaitForProgress(app);
+        }
+
+        public static void WaitForProgress(App app)
+        {
+            Ui.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerProgress").IsBusy);
         }
 
         /// <summary>The refresh icon, as the user clicks it.</summary>
@@ -90,6 +100,12 @@ namespace PRILEDOR.Tests
             app.Click("buttonApply_Click");
             Review review = Ui.OpenForm<Review>();
             Ui.Run(() => Ui.Call(review, "buttonApply_Click", review, EventArgs.Empty));
+        }
+
+        /// <summary>The newest running-config a refresh saved for the quick connect switch.</summary>
+        public static string SavedConfig(App app)
+        {
+            return File.ReadAllText(new DirectoryInfo(Path.Combine(app.Data, "Sites/qcsite/qcswitch")).GetFiles("*.cfg").OrderByDescending(f => f.LastWriteTimeUtc).First().FullName);
         }
 
         public static Interface Port(App app, string name)

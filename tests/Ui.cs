@@ -12,6 +12,19 @@ using Xunit;
 namespace PRILEDOR.Tests
 {
     /// <summary>
+    /// The base of every test class. Its constructor runs before the test method is compiled,
+    /// and the compiler may run Main's static initializers (a ToolTip) on the test thread: the
+    /// UI thread has to make the first control, so that background workers report to it.
+    /// </summary>
+    public abstract class UiTest
+    {
+        protected UiTest()
+        {
+            Ui.Run(() => { });
+        }
+    }
+
+    /// <summary>
     /// One UI thread for the whole run, with its message loop, as the program has. Tests post their
     /// steps to it and wait on their own thread. Message boxes are answered as they appear and their
     /// texts kept, so none blocks.
