@@ -100,6 +100,9 @@ namespace PRILEDOR
             // Single throws if curSiteName is not a key in dictionarySites. Entries are switch
             // names cast to string.
             ArrayList switches = dictionarySites.Where(x => x.Key == curSiteName).Single().Value;
+            // Refreshes since the last load rewrote the file: read it again.
+            fs.Position = 0;
+            xmlConfig.Load(fs);
             Switch tmpSwitch = new Switch();
             comboBoxSelectModel.Items.Clear();
             comboBoxSelectIOS.Items.Clear();

@@ -79,6 +79,13 @@ namespace PRILEDOR.Tests
             }
         }
 
+        /// <summary>Starts an action on the UI thread without waiting, for one that opens a modal dialog.</summary>
+        public static void Post(Action action)
+        {
+            Run(() => { });
+            dispatcher.BeginInvoke(action);
+        }
+
         public static void Run(Action action)
         {
             Get(() => { action(); return 0; });
