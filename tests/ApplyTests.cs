@@ -17,7 +17,7 @@ namespace PRILEDOR.Tests
             {
                 Switches.Sw1Telnet(app);
                 ComboBox access = Switches.Cell<ComboBox>(app, "Fa0/2", 6);
-                Ui.Run(() => access.SelectedIndex = access.FindStringExact("20"));
+                Ui.Run(() => Switches.Select(access, "20"));
                 Assert.Contains("switchport access vlan 20", app.Main.curSwitch.getBuffer());
 
                 // Cancel leaves the commands queued.
@@ -42,7 +42,7 @@ namespace PRILEDOR.Tests
             using (Switches switches = new Switches())
             using (App app = new App(""))
             {
-                Switches.QuickConnect(app, Switches.Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
+                Switches.Sw2Http(app);
                 DateTime before = File.GetLastWriteTimeUtc(switches.State2);
                 Thread.Sleep(1100);
                 app.Click("pictureBoxSaveConfig_Click");

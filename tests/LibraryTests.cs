@@ -129,7 +129,7 @@ namespace PRILEDOR.Tests
                 Ui.Run(() =>
                 {
                     ComboBox model = app.Field<ComboBox>("comboBoxSelectModel");
-                    model.SelectedIndex = model.FindStringExact("WS-C2960X-24PS-L");
+                    Switches.Select(model, "WS-C2960X-24PS-L");
                 });
                 Assert.True(Shows(app, "sw2"));
                 Assert.False(Shows(app, "sw1"));
@@ -162,9 +162,9 @@ namespace PRILEDOR.Tests
             {
                 app.Field<TextBox>("textBoxIPMAC").Text = value;
                 ComboBox type = app.Field<ComboBox>("comboBoxSearchFor");
-                type.SelectedIndex = type.FindStringExact(value.Contains(":") || value.Count(c => c == '.') == 2 ? "MAC address" : "IP address");
+                Switches.Select(type, value.Contains(":") || value.Count(c => c == '.') == 2 ? "MAC address" : "IP address");
                 ComboBox where = app.Field<ComboBox>("comboBoxScope");
-                where.SelectedIndex = where.FindStringExact(scope);
+                Switches.Select(where, scope);
                 Ui.Call(app.Main, "buttonStartSearch_Click", app.Main, EventArgs.Empty);
             });
             Assert.True(Ui.HasMessage("This function is available only in PRO or trial mode"));

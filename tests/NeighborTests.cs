@@ -95,11 +95,11 @@ namespace PRILEDOR.Tests
                 Ui.Run(() =>
                 {
                     ComboBox type = app.Field<ComboBox>("comboBoxQType");
-                    type.SelectedIndex = type.FindStringExact("Keyword");
+                    Switches.Select(type, "Keyword");
                     ComboBox obj = app.Field<ComboBox>("comboBoxQObj");
-                    obj.SelectedIndex = obj.FindStringExact("desk");
+                    Switches.Select(obj, "desk");
                     ComboBox level = app.Field<ComboBox>("comboBoxQLevel");
-                    level.SelectedIndex = level.FindStringExact("3 Standby");
+                    Switches.Select(level, "3 Standby");
                     Ui.Call(app.Main, "buttonSetEWQuery_Click", app.Main, EventArgs.Empty);
                 });
                 Ui.WaitForMessage("[DONE] Level changed to 3");

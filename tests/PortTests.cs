@@ -25,9 +25,9 @@ namespace PRILEDOR.Tests
                     enable.Checked = false;
                     description.Text = "Desk-7";
                     Ui.Call(app.Main, "textIfDescription_Leave", description, EventArgs.Empty);
-                    mode.SelectedIndex = mode.FindStringExact("Access");
-                    access.SelectedIndex = access.FindStringExact("20");
-                    voice.SelectedIndex = voice.FindStringExact("0");
+                    Switches.Select(mode, "Access");
+                    Switches.Select(access, "20");
+                    Switches.Select(voice, "0");
                 });
                 Switches.Apply(app);
                 Switches.Refresh(app);
@@ -46,11 +46,6 @@ namespace PRILEDOR.Tests
             return Ui.OpenForm<IfOptionForm>();
         }
 
-        private static void Select(ComboBox combo, string text)
-        {
-            combo.SelectedIndex = combo.FindStringExact(text);
-        }
-
         [Fact]
         public void OptionsDialogChangesAreAppliedToThePort()
         {
@@ -65,9 +60,9 @@ namespace PRILEDOR.Tests
                     allowed.SetItemChecked(allowed.FindStringExact("20"), false);
                     allowed.SetItemChecked(allowed.FindStringExact("99"), true);
                     Ui.Field<CheckBox>(trunk, "checkBoxTrustedIf").Checked = false;
-                    Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupId"), "3");
-                    Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupMode"), "on");
-                    Select(Ui.Field<ComboBox>(trunk, "comboBoxDestSession"), "4");
+                    Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupId"), "3");
+                    Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupMode"), "on");
+                    Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxDestSession"), "4");
                     Ui.Call(trunk, "buttonUpdateIf_Click", trunk, EventArgs.Empty);
                 });
 
@@ -77,15 +72,15 @@ namespace PRILEDOR.Tests
                 Ui.WaitFor(() => macs.Items.Count == 3 && Ui.Field<Button>(access, "buttonGetCurrentMAC").Enabled);
                 Ui.Run(() =>
                 {
-                    Select(macs, "0011.2233.4477");
-                    Select(Ui.Field<ComboBox>(access, "comboBoxHostMode"), "single-host");
-                    Select(Ui.Field<ComboBox>(access, "comboBoxguestVLAN"), "10");
-                    Select(Ui.Field<ComboBox>(access, "comboBoxAuthOrder"), "dot1x,mab");
+                    Switches.Select(macs, "0011.2233.4477");
+                    Switches.Select(Ui.Field<ComboBox>(access, "comboBoxHostMode"), "single-host");
+                    Switches.Select(Ui.Field<ComboBox>(access, "comboBoxguestVLAN"), "10");
+                    Switches.Select(Ui.Field<ComboBox>(access, "comboBoxAuthOrder"), "dot1x,mab");
                     Ui.Field<CheckBox>(access, "checkBoxMAB").Checked = false;
                     Ui.Field<CheckBox>(access, "checkBoxDisablePOE").Checked = true;
                     Ui.Field<CheckBox>(access, "checkBoxNoLinkTrap").Checked = false;
                     Ui.Field<TextBox>(access, "textBoxEnergyWiseName").Text = "PHONE7";
-                    Select(Ui.Field<ComboBox>(access, "comboBoxEnergyWiseLevel"), "8");
+                    Switches.Select(Ui.Field<ComboBox>(access, "comboBoxEnergyWiseLevel"), "8");
                     Ui.Call(access, "buttonUpdateIf_Click", access, EventArgs.Empty);
                 });
                 Assert.Equal("0011.2233.4477", Switches.Port(app, "Fa0/2").getSecureMAC());
@@ -131,7 +126,7 @@ namespace PRILEDOR.Tests
                 Ui.WaitForMessage("Please set start and end time");
                 Ui.Run(() =>
                 {
-                    Select(Ui.Field<ComboBox>(form, "comboBoxDays"), "daily");
+                    Switches.Select(Ui.Field<ComboBox>(form, "comboBoxDays"), "daily");
                     Ui.Field<TextBox>(form, "textBoxEnd").Text = "23:30";
                     Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty);
                 });

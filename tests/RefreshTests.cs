@@ -44,7 +44,7 @@ namespace PRILEDOR.Tests
             using (Switches switches = new Switches())
             using (App app = new App(""))
             {
-                Switches.QuickConnect(app, Switches.Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
+                Switches.Sw2Http(app);
                 Switch sw = app.Main.curSwitch;
                 Assert.Equal("WS-C2960X-24PS-L", sw.GetModel());
                 Assert.Equal(new[] { "Gi1/0/1", "Gi1/0/2", "Gi1/0/3", "Gi1/0/4" }, sw.interfaces.Select(i => i.getName()));

@@ -8,44 +8,34 @@ namespace PRILEDOR.Tests
     /// <summary>The tabs that change the whole switch: VLAN, Err disable, Routing and Misc.</summary>
     public class SwitchSettingsTests : UiTest
     {
-        private static void Select(ComboBox combo, string text)
-        {
-            combo.SelectedIndex = combo.FindStringExact(text);
-        }
-
-        private static void Sw2Http(App app)
-        {
-            Switches.QuickConnect(app, Switches.Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
-        }
-
         [Fact]
         public void VlanTabChangesAreAppliedToTheSwitch()
         {
             using (Switches switches = new Switches())
             using (App app = new App(""))
             {
-                Sw2Http(app);
+                Switches.Sw2Http(app);
                 ComboBox vlans = app.Field<ComboBox>("comboBoxSelectVLAN");
                 Ui.Run(() =>
                 {
                     app.Field<TextBox>("textBoxNewVLANID").Text = "50";
                     app.Field<TextBox>("textBoxNewVLANName").Text = "TEST";
                     Ui.Call(app.Main, "buttonAddVLAN_Click", app.Main, EventArgs.Empty);
-                    Select(vlans, "30");
+                    Switches.Select(vlans, "30");
                     app.Field<TextBox>("textBoxIPAddress").Text = "10.0.30.5";
                     Ui.Call(app.Main, "textBoxIPAddress_Leave", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxHelperAddress").Text = "10.0.30.250";
                     Ui.Call(app.Main, "textBoxHelperAddress_MouseLeave", app.Main, EventArgs.Empty);
                     app.Field<CheckBox>("checkBoxDHCPSnooping").Checked = true;
                     app.Field<CheckBox>("checkBoxARPInspection").Checked = true;
-                    Select(app.Field<ComboBox>("comboBoxSTPPriority"), "8192");
-                    Select(vlans, "1");
-                    Select(app.Field<ComboBox>("comboBoxIPAddressMode"), "dhcp");
+                    Switches.Select(app.Field<ComboBox>("comboBoxSTPPriority"), "8192");
+                    Switches.Select(vlans, "1");
+                    Switches.Select(app.Field<ComboBox>("comboBoxIPAddressMode"), "dhcp");
                 });
                 Ui.Answer = DialogResult.Yes;
                 Ui.Run(() =>
                 {
-                    Select(vlans, "40");
+                    Switches.Select(vlans, "40");
                     Ui.Call(app.Main, "buttonRemoveVLAN_Click", app.Main, EventArgs.Empty);
                 });
                 Switches.Apply(app);
@@ -69,12 +59,12 @@ namespace PRILEDOR.Tests
             using (Switches switches = new Switches())
             using (App app = new App(""))
             {
-                Sw2Http(app);
+                Switches.Sw2Http(app);
                 Ui.Run(() =>
                 {
                     app.Field<TextBox>("textBoxNewVLANID").Text = "60";
                     Ui.Call(app.Main, "buttonAddVLAN_Click", app.Main, EventArgs.Empty);
-                    Select(app.Field<ComboBox>("comboBoxSelectVLAN"), "30");
+                    Switches.Select(app.Field<ComboBox>("comboBoxSelectVLAN"), "30");
                     app.Field<TextBox>("textBoxIPAddress").Text = "10.0.30.300";
                     Ui.Call(app.Main, "textBoxIPAddress_Leave", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxIPAddress").Text = "10.0.30.5";
@@ -163,9 +153,9 @@ namespace PRILEDOR.Tests
                 Switches.Sw1Http(app);
                 Ui.Run(() =>
                 {
-                    Select(app.Field<ComboBox>("comboBoxSTPMode"), "mst");
+                    Switches.Select(app.Field<ComboBox>("comboBoxSTPMode"), "mst");
                     app.Field<CheckBox>("checkBoxPortFastBpdufilter").Checked = true;
-                    Select(app.Field<ComboBox>("comboBoxVTPMode"), "server");
+                    Switches.Select(app.Field<ComboBox>("comboBoxVTPMode"), "server");
                     app.Field<TextBox>("textBoxVTPDomain").Text = "NEWDOM";
                     Ui.Call(app.Main, "textBoxVTPDomain_MouseLeave", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxVTPPassword").Text = "newsecret";
@@ -179,7 +169,7 @@ namespace PRILEDOR.Tests
                     Ui.Call(app.Main, "buttonRadius1Update_Click_1", app.Main, EventArgs.Empty);
                     Ui.Call(app.Main, "buttonRadius2Delete_Click_1", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxSNMPCommunity").Text = "lab";
-                    Select(app.Field<ComboBox>("comboBoxSNMPWriteable"), "read-only");
+                    Switches.Select(app.Field<ComboBox>("comboBoxSNMPWriteable"), "read-only");
                 });
                 Assert.True(Ui.HasMessage("Invalid IP address"));
                 Switches.Apply(app);

@@ -56,7 +56,7 @@ namespace PRILEDOR.Tests
                 Ui.Field<TextBox>(qc, "textBoxPassword").Text = password;
                 Ui.Field<TextBox>(qc, "textBoxEnablePassword").Text = enable;
                 ComboBox type = Ui.Field<ComboBox>(qc, "comboBoxConnType");
-                type.SelectedIndex = type.FindStringExact(connType);
+                Select(type, connType);
                 Ui.Call(qc, "buttonConnect_Click", qc, EventArgs.Empty);
             });
             WaitForRefresh(app);
@@ -76,6 +76,16 @@ namespace PRILEDOR.Tests
         /// Waits for the refresh and for the progress bar's worker: while that one runs, the
         /// other refresh buttons start nothing.
         /// </summary>
+        public static void Sw2Http(App app)
+        {
+            QuickConnect(app, Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
+        }
+
+        public static void Select(ComboBox combo, string text)
+        {
+            combo.SelectedIndex = combo.FindStringExact(text);
+        }
+
         public static void WaitForRefresh(App app)
         {
             Ui.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerGetSwitchData").IsBusy && app.Field<Button>("buttonRefresh").Enabled, 120);
