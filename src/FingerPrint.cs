@@ -17,20 +17,29 @@ namespace PRILEDOR
 
         public FingerPrint()
         {
-            string machine = Environment.MachineName + "|" + Environment.ProcessorCount;
             try
             {
-                machine += "|" + String.Join(",", NetworkInterface.GetAllNetworkInterfaces()
-                    .Select(n => n.GetPhysicalAddress().ToString()).Where(m => m != "").OrderBy(m => m));
+                string machine = Environment.MachineName + "|" + Environment.ProcessorCount;
+                try
+                {
+                    machine += "|" + String.Join(",", NetworkInterface.GetAllNetworkInterfaces()
+                        .Select(n => n.GetPhysicalAddress().ToString()).Where(m => m != "").OrderBy(m => m));
+                }
+                catch
+                {
+                    // No adapter list on this system: the name and processor count stand alone.
+                }
+                using (MD5 md5 = MD5.Create())
+                {
+                    byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(machine));
+                    fingerPrint = String.Join("-", Enumerable.Range(0, 4).Select(i => BitConverter.ToString(hash, i * 4, 4).Replace("-", "")));
+                }
             }
             catch
             {
-                // No adapter list on this system: the name and processor count stand alone.
-            }
-            using (MD5 md5 = MD5.Create())
-            {
-                byte[] hash = md5.ComputeHash(Encoding.UTF8.GetBytes(machine));
-                fingerPrint = String.Join("-", Enumerable.Range(0, 4).Select(i => BitConverter.ToString(hash, i * 4, 4).Replace("-", "")));
+                // No machine name, or no MD5 (a Windows that enforces FIPS): an identifier that is
+                // never the callers' "Linux".
+                fingerPrint = "Unknown";
             }
         }
 

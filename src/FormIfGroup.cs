@@ -27,11 +27,6 @@ namespace PRILEDOR
 
         private void buttonCreate_Click(object sender, EventArgs e)
         {
-            if (listBoxMembers.Items.Count < 2)
-            {
-                MessageBox.Show("Please select at least two interfaces");
-                return;
-            }
             ArrayList members = new ArrayList(listBoxMembers.Items);
             string name = "range " + String.Join(" , ", members.ToArray());
             if (curSwitch.dictionaryInterface.ContainsKey(name))

@@ -26,6 +26,9 @@ namespace PRILEDOR
         private Dictionary<string, ComboBox> dictionaryAccessVLAN = new Dictionary<string, ComboBox>();
         private Dictionary<string, ComboBox> dictionaryVoiceVLAN = new Dictionary<string, ComboBox>();
         public Help HelpForm = new Help();
+        /// <summary>
+        /// Passed to ProcessDiff for every comparison made by TextDiff.
+        /// </summary>
         DifferenceEngine.DiffEngineLevel _level = DifferenceEngine.DiffEngineLevel.SlowPerfect;
         public XmlDocument xmlConfig = new XmlDocument();
 

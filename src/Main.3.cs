@@ -92,8 +92,9 @@ namespace PRILEDOR
                         vlan.setVLANIPHelper(xn["IPHelper"].InnerText.Trim(), 0);
                     if (xn["IPHelper2"] != null && xn["IPHelper2"].InnerText.Trim() != "")
                         vlan.setVLANIPHelper(xn["IPHelper2"].InnerText.Trim(), 2);
-                    // Only the exact trimmed text "true" enables the flag. "True", any other value
-                    // or a missing element sets false, so every VLAN gets an explicit value.
+                    // Only the exact trimmed text "True", as bool.ToString() writes it, enables the
+                    // flag. Any other value or a missing element sets false, so every VLAN gets an
+                    // explicit value.
                     if (xn["DHCPSnooping"] != null && xn["DHCPSnooping"].InnerText.Trim() == "True")
                         vlan.setVLANDHCPSnooping(true);
                     else

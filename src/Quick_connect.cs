@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Xml;
 
 namespace PRILEDOR
 {
@@ -22,17 +21,6 @@ namespace PRILEDOR
 
         private void buttonConnect_Click(object sender, EventArgs e)
         {
-            if (!Main.IsValidIp(textBoxIP.Text.Trim()))
-            {
-                MessageBox.Show("Invalid IP address");
-                return;
-            }
-            XmlDocument doc = new XmlDocument();
-            Main.fs.Position = 0;
-            doc.Load(Main.fs);
-            if (doc.SelectSingleNode("/Library/Sites/Site[@Name='qcsite']") == null)
-                Main.AddSiteToXML("qcsite");
-
             currentswitch.SetSite("qcsite");
             currentswitch.SetSwName("qcswitch");
             currentswitch.SetIP(textBoxIP.Text.Trim());

@@ -29,12 +29,10 @@ namespace PRILEDOR
                 textBoxSiteName.Text = listBoxSites.SelectedItem.ToString();
         }
 
-        // Every XPath quotes the site name with ', and "qcsite" is the hidden quick connect site.
+        // Sites.Add throws on a name it already holds.
         private bool checkName(string name)
         {
-            if (name == "" || name == "qcsite" || name.Contains("'"))
-                MessageBox.Show("Invalid site name");
-            else if (Sites.ContainsKey(name))
+            if (Sites.ContainsKey(name))
                 MessageBox.Show("The site " + name + " already exists");
             else
                 return true;

@@ -64,8 +64,6 @@ namespace PRILEDOR
                 MessageBox.Show("The switch name is mandatory");
             else if (name != oldName && Main.dictionarySites[site()].Contains(name))
                 MessageBox.Show("The switch " + name + " already exists in this site");
-            else if (!Main.IsValidIp(textBoxIP.Text.Trim()))
-                MessageBox.Show("Invalid IP address");
             else
                 return true;
             return false;

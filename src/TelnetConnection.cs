@@ -75,15 +75,8 @@ namespace PRILEDOR
         {
             if (!IsConnected)
                 return;
-            byte[] line = Encoding.ASCII.GetBytes(cmd.Replace("\xFF", "\xFF\xFF") + "\r\n");
-            try
-            {
-                client.GetStream().Write(line, 0, line.Length);
-            }
-            catch (Exception e)
-            {
-                Main.log("Telnet write failed: " + e.Message);
-            }
+            byte[] line = Encoding.ASCII.GetBytes(cmd + "\r\n");
+            client.GetStream().Write(line, 0, line.Length);
         }
 
         public string Read()

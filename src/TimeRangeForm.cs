@@ -1,5 +1,4 @@
 using System;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace PRILEDOR
@@ -28,15 +27,9 @@ namespace PRILEDOR
         private void buttonSave_Click(object sender, EventArgs e)
         {
             string name = textBoxName.Text.Trim();
-            Regex time = new Regex(@"^([01]?[0-9]|2[0-3]):[0-5][0-9]$");
-            if (name == "" || name.Contains(" "))
+            if (name == "")
             {
-                MessageBox.Show("Please set a name without spaces");
-                return;
-            }
-            if (!time.IsMatch(textBoxStart.Text.Trim()) || !time.IsMatch(textBoxEnd.Text.Trim()))
-            {
-                MessageBox.Show("Please set start and end time as hh:mm");
+                MessageBox.Show("Name of time range is mandatory");
                 return;
             }
             TimeRange tr = new TimeRange(name);

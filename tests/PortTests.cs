@@ -115,17 +115,10 @@ namespace PRILEDOR.Tests
                 IfOptionForm options = Options(app, "Fa0/2");
                 Ui.Run(() => Ui.Call(options, "pictureBox1_Click", options, EventArgs.Empty));
                 TimeRangeForm form = Ui.OpenForm<TimeRangeForm>();
-                Ui.Run(() => Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty));
-                Ui.WaitForMessage("Please set a name");
                 Ui.Run(() =>
                 {
                     Ui.Field<TextBox>(form, "textBoxName").Text = "NIGHT";
                     Ui.Field<TextBox>(form, "textBoxStart").Text = "22:00";
-                    Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty);
-                });
-                Ui.WaitForMessage("Please set start and end time");
-                Ui.Run(() =>
-                {
                     Switches.Select(Ui.Field<ComboBox>(form, "comboBoxDays"), "daily");
                     Ui.Field<TextBox>(form, "textBoxEnd").Text = "23:30";
                     Ui.Call(form, "buttonSave_Click", form, EventArgs.Empty);
@@ -152,17 +145,10 @@ namespace PRILEDOR.Tests
             {
                 Switches.Sw1Telnet(app);
                 CheckBox fa03 = Switches.Cell<CheckBox>(app, "Fa0/3", 0);
-                Ui.Run(() => fa03.Checked = true);
+                CheckBox fa04 = Switches.Cell<CheckBox>(app, "Fa0/4", 0);
+                Ui.Run(() => { fa03.Checked = true; fa04.Checked = true; });
                 app.Click("buttonIfGroup_Click");
                 FormIfGroup group = Ui.OpenForm<FormIfGroup>();
-                Ui.Run(() => Ui.Call(group, "buttonCreate_Click", group, EventArgs.Empty));
-                Ui.WaitForMessage("Please select at least two interfaces");
-                Ui.Run(() => group.Dispose());
-
-                CheckBox fa04 = Switches.Cell<CheckBox>(app, "Fa0/4", 0);
-                Ui.Run(() => fa04.Checked = true);
-                app.Click("buttonIfGroup_Click");
-                group = Ui.OpenForm<FormIfGroup>();
                 Ui.Run(() =>
                 {
                     Ui.Field<TextBox>(group, "textBoxName").Text = "Desks";

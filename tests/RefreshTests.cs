@@ -82,19 +82,12 @@ namespace PRILEDOR.Tests
         }
 
         [Fact]
-        public void QuickConnectRefusesABadAddress()
+        public void RefreshRefusesABadAddress()
         {
             using (App app = new App(""))
             {
-                Quick_connect qc = Ui.OpenForm<Quick_connect>();
-                Ui.Run(() =>
-                {
-                    Ui.Field<System.Windows.Forms.TextBox>(qc, "textBoxIP").Text = "10.0.0.256";
-                    Ui.Call(qc, "buttonConnect_Click", qc, System.EventArgs.Empty);
-                });
-                Ui.WaitForMessage("Invalid IP address");
-                Assert.DoesNotContain("qcswitch", app.Xml());
-                Assert.False(Ui.Get(() => qc.IsDisposed));
+                Switches.QuickConnect(app, "10.0.0.256", "admin", "pw", "en", "Telnet");
+                Assert.True(Ui.HasMessage("Invalid switch IP address ( 10.0.0.256 )"));
             }
         }
     }

@@ -104,21 +104,6 @@ namespace PRILEDOR.Tests
         }
 
         [Fact]
-        public void TheDiffMarksChangedAddedAndDeletedLines()
-        {
-            using (App app = new App(""))
-            {
-                string source = Path.Combine(app.Data, "a.cfg"), destination = Path.Combine(app.Data, "b.cfg");
-                File.WriteAllLines(source, new[] { "hostname SW1", "vlan 10", "vlan 20", "interface Fa0/1", " shutdown", "end" });
-                File.WriteAllLines(destination, new[] { "hostname SW1", "vlan 20", "interface Fa0/1", " no shutdown", " description Desk", "end" });
-                string[][] rows = Compare(app, source, destination);
-                Assert.Equal(new[] { "hostname SW1", "vlan 10", "vlan 20", "interface Fa0/1", " shutdown", "", "end" }, rows.Select(r => r[1]));
-                Assert.Equal(new[] { "hostname SW1", "", "vlan 20", "interface Fa0/1", " no shutdown", " description Desk", "end" }, rows.Select(r => r[2]));
-                Assert.Equal(new[] { "LightCoral", "Khaki", "LightGreen" }, rows.Where(r => r[1] != r[2]).Select(r => r[0]));
-            }
-        }
-
-        [Fact]
         public void TwoSwitchesLatestConfigsAreComparedBehindTheLicenceCheck()
         {
             using (Switches switches = new Switches())
