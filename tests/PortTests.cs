@@ -63,6 +63,7 @@ namespace PRILEDOR.Tests
                     Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupId"), "3");
                     Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxChannelGroupMode"), "on");
                     Switches.Select(Ui.Field<ComboBox>(trunk, "comboBoxDestSession"), "4");
+                    Ui.Field<ComboBox>(trunk, "comboBoxSourceSession").SelectedIndex = 0;
                     Ui.Call(trunk, "buttonUpdateIf_Click", trunk, EventArgs.Empty);
                 });
 
@@ -93,6 +94,9 @@ namespace PRILEDOR.Tests
                 Assert.Equal("3", fa01.getChannelGroupID());
                 Assert.Equal("on", fa01.getChannelGroupMode());
                 Assert.Equal("4", fa01.getDestSession());
+                // Fa0/1 leaves SPAN session 2, whose other sources stay.
+                Assert.NotEqual("2", fa01.getSourceSession());
+                Assert.Equal("2", fa02.getSourceSession());
                 Assert.Equal("0011.2233.4477", fa02.getSecureMAC());
                 Assert.Equal("single-host", fa02.getHostMode());
                 Assert.Equal("10", fa02.getdot1xguestvlan());

@@ -96,6 +96,9 @@ namespace PRILEDOR.Tests
                     recovery.Checked = true;
                     app.Field<TextBox>("textBoxErrDisInterval").Text = "120";
                     Ui.Call(app.Main, "textBoxErrDisInterval_Leave", app.Main, EventArgs.Empty);
+                    // Refused by the switch, so the refresh below still reads 120.
+                    app.Field<TextBox>("textBoxErrDisInterval").Text = "abc";
+                    Ui.Call(app.Main, "textBoxErrDisInterval_Leave", app.Main, EventArgs.Empty);
                 });
                 Switches.Apply(app);
                 Switches.Refresh(app);

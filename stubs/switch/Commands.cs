@@ -20,7 +20,7 @@ namespace StandInSwitch
             return i < w.Length && kw.StartsWith(w[i].ToLowerInvariant());
         }
 
-        // Runs an exec command, with an optional "| include|exclude|begin regex" filter.
+        // Runs an exec command, with an optional "| include regex" filter.
         public string Exec(string line, bool priv, Session s)
         {
             int bar = line.IndexOf('|');
@@ -42,23 +42,11 @@ namespace StandInSwitch
                 throw new Bad(w.Length + 1);
             }
             IEnumerable<string> lines = o.Split('\n').Take(o.Split('\n').Length - 1);
-            if (M(f, 0, "include") && f[0] != "")
-            {
-                lines = lines.Where(l => re.IsMatch(l));
-            }
-            else if (M(f, 0, "exclude") && f[0] != "")
-            {
-                lines = lines.Where(l => !re.IsMatch(l));
-            }
-            else if (M(f, 0, "begin") && f[0] != "")
-            {
-                lines = lines.SkipWhile(l => !re.IsMatch(l));
-            }
-            else
+            if (!M(f, 0, "include") || f[0] == "")
             {
                 throw new Bad(w.Length);
             }
-            return string.Concat(lines.Select(l => l + "\n"));
+            return string.Concat(lines.Where(l => re.IsMatch(l)).Select(l => l + "\n"));
         }
 
         string Run(string[] w, bool priv, Session s)
@@ -156,7 +144,8 @@ namespace StandInSwitch
             {
                 if (M(w, 2, "version"))
                 {
-                    return "EnergyWise is Enabled\nIOS Version: " + Info("version") + "\nEnergyWise Specification: (fcs) 2.8\n";
+                    // Enabled only while a domain is configured, as IOS reports it.
+                    return "EnergyWise is " + (Global("energywise domain") == null ? "Disabled" : "Enabled") + "\nIOS Version: " + Info("version") + "\nEnergyWise Specification: (fcs) 2.8\n";
                 }
                 if (M(w, 2, "neighbors"))
                 {
@@ -199,20 +188,15 @@ namespace StandInSwitch
 
         string Version()
         {
-            TimeSpan up = DateTime.Now - Started;
             string image = Info("image");
             string family = image.Split('-')[0];
-            List<string> ports = Ports();
             return string.Format(Inv,
                 "Cisco IOS Software, {0} Software ({1}), Version {2}, RELEASE SOFTWARE (fc1)\n"
                 + "Technical Support: http://www.cisco.com/techsupport\nCopyright (c) 1986-2014 by Cisco Systems, Inc.\n\n"
-                + "ROM: Bootstrap program is {0} boot loader\n\n{3} uptime is {4} days, {5} hours, {6} minutes\n"
-                + "System returned to ROM by power-on\nSystem image file is \"flash:/{7}.bin\"\n\n"
-                + "cisco {8} (PowerPC405) processor (revision B0) with 65536K bytes of memory.\nProcessor board ID {9}\n"
-                + "{10} FastEthernet interfaces\n{11} Gigabit Ethernet interfaces\n\n"
-                + "Model number                    : {8}\nSystem serial number            : {9}\n\nConfiguration register is 0xF\n",
-                family, image, Info("version"), Host, up.Days, up.Hours, up.Minutes, image.ToLowerInvariant(),
-                Info("model"), Info("serial"), ports.Count(p => p.StartsWith("Fa")), ports.Count(p => p.StartsWith("Gi")));
+                + "ROM: Bootstrap program is {0} boot loader\n\n"
+                + "System returned to ROM by power-on\nSystem image file is \"flash:/{3}.bin\"\n\n"
+                + "Model number                    : {4}\nSystem serial number            : {5}\n",
+                family, image, Info("version"), image.ToLowerInvariant(), Info("model"), Info("serial"));
         }
 
         // ---- interfaces ----
@@ -492,10 +476,6 @@ namespace StandInSwitch
                     throw new Bad(i + 1);
                 }
                 rows = rows.Where(r => r[3] == Short(n));
-            }
-            else if (M(w, i, "dynamic"))
-            {
-                rows = rows.Where(r => r[2] == "DYNAMIC");
             }
             var sb = new StringBuilder("          Mac Address Table\n-------------------------------------------\n\nVlan    Mac Address       Type        Ports\n----    -----------       --------    -----\n");
             List<string[]> list = rows.ToList();

@@ -86,14 +86,10 @@ namespace StandInSwitch
                         Mode = st.EnablePassword == null || Mode == Mode.Priv ? Mode.Priv : Mode.Enable;
                         return raw + "\r\n" + (Mode == Mode.Enable ? "Password: " : Prompt());
                     }
-                    else if (w.Length == 1 && (w[0] == "exit" || w[0] == "logout" || w[0] == "quit"))
+                    else if (w.Length == 1 && w[0] == "exit")
                     {
                         Closed = true;
                         return raw + "\r\n";
-                    }
-                    else if (w.Length == 1 && "disable".StartsWith(w[0]) && w[0].Length > 3)
-                    {
-                        Mode = Mode.Exec;
                     }
                     else
                     {

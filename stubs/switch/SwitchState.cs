@@ -69,14 +69,14 @@ namespace StandInSwitch
         // their own key.
         static readonly string[] Keys =
         {
-            "hostname", "enable password", "enable secret", "username *", "spanning-tree mode",
+            "hostname", "enable password", "username *", "spanning-tree mode",
             "spanning-tree vlan *", "vtp mode", "vtp domain", "vtp password", "ip default-gateway",
             "ip route * *", "ip dhcp snooping vlan", "ip arp inspection vlan", "snmp-server community *",
             "radius-server host *", "energywise domain", "energywise management security",
             "energywise endpoint security", "errdisable recovery interval", "errdisable recovery cause *",
             "switchport mode", "switchport access vlan", "switchport voice vlan", "switchport trunk allowed vlan",
-            "switchport trunk native vlan", "switchport port-security mac-address", "switchport port-security violation",
-            "switchport port-security maximum", "switchport port-security $", "description", "channel-group",
+            "switchport port-security mac-address", "switchport port-security violation",
+            "switchport port-security $", "description", "channel-group",
             "power inline", "energywise name", "energywise keywords", "authentication host-mode",
             "authentication order", "authentication port-control", "authentication event no-response action authorize vlan",
             "dot1x pae", "ip address", "name", "password"
@@ -94,14 +94,13 @@ namespace StandInSwitch
             "switchport", "shutdown", "description", "channel-group", "power inline", "mab", "dot1x pae",
             "authentication", "snmp trap", "ip address", "ip helper-address", "ip dhcp snooping trust",
             "ip arp inspection trust", "energywise level", "energywise name", "energywise keywords", "energywise $",
-            "speed", "duplex", "spanning-tree portfast $"
+            "spanning-tree portfast $"
         };
 
         static readonly string[] GlobalWords =
         {
-            "hostname", "enable", "username", "service", "vtp", "spanning-tree", "ip", "errdisable", "monitor",
-            "snmp-server", "radius-server", "dot1x", "aaa", "energywise", "logging", "ntp", "clock", "cdp",
-            "mac", "boot", "banner", "access-list", "udld", "system", "version", "lldp"
+            "hostname", "enable", "username", "vtp", "spanning-tree", "ip", "errdisable", "monitor",
+            "snmp-server", "radius-server", "dot1x", "aaa", "energywise", "logging", "cdp", "mac"
         };
 
         static readonly string[] LongNames = { "FastEthernet", "GigabitEthernet", "TenGigabitEthernet", "Vlan", "Port-channel" };
@@ -444,9 +443,8 @@ namespace StandInSwitch
         }
 
         // Applies one line typed in configuration mode. Throws Bad when it is rejected.
-        // deleteVLAN's "exit": this stand-in is FAITHFUL to IOS. "exit" in global configuration
-        // returns to exec, so the buffered commands after it are rejected there, and the final
-        // "exit" of WriteBuffer then ends the session.
+        // As on IOS, "exit" in global configuration returns to exec, so buffered commands after
+        // it are rejected there.
         public void Configure(Session s, string raw)
         {
             string[] w = Words(raw);
@@ -488,7 +486,7 @@ namespace StandInSwitch
                 }
                 Apply(s.Blocks[0].Sub, body, neg);
             }
-            else if (s.Mode == Mode.TimeRange && (b[0] == "periodic" || b[0] == "absolute"))
+            else if (s.Mode == Mode.TimeRange && b[0] == "periodic")
             {
                 Apply(s.Blocks[0].Sub, body, neg);
             }
@@ -524,6 +522,15 @@ namespace StandInSwitch
                     }
                 }
                 Apply(blk.Sub, body, neg);
+                if (svi && body.StartsWith("ip address"))
+                {
+                    // IOS shows an SVI without an address as "no ip address".
+                    blk.Sub.RemoveAll(e => e.Text == "no ip address");
+                    if (neg)
+                    {
+                        blk.Sub.Insert(0, new Entry("no ip address"));
+                    }
+                }
             }
         }
 
@@ -559,31 +566,21 @@ namespace StandInSwitch
             }
             else if (b[0] == "vlan")
             {
-                List<int> ids = new List<int>();
-                foreach (string p in rest.Split(','))
-                {
-                    Match m = Regex.Match(p.Trim(), @"^(\d+)(?:-(\d+))?$");
-                    int a, z;
-                    if (!m.Success || !int.TryParse(m.Groups[1].Value, out a) || a < 1 || a > 4094)
-                    {
-                        throw new Bad(o + 1);
-                    }
-                    z = m.Groups[2].Success ? int.Parse(m.Groups[2].Value) : a;
-                    for (int i = a; i <= z && i <= 4094; i++)
-                    {
-                        ids.Add(i);
-                    }
-                }
-                if (neg)
-                {
-                    Config.RemoveAll(e => e.Sub != null && ids.Any(i => e.Text == "vlan " + i));
-                    return;
-                }
-                if (ids.Any(i => i >= 1002 && i <= 1005))
+                int id;
+                if (b.Length != 2 || !int.TryParse(b[1], out id) || id < 1 || id > 4094)
                 {
                     throw new Bad(o + 1);
                 }
-                s.Blocks = ids.Select(i => i == 1 ? new Entry("vlan 1", true) : Block("vlan " + i, true)).ToList();
+                if (neg)
+                {
+                    Config.Remove(Block("vlan " + id));
+                    return;
+                }
+                if (id >= 1002 && id <= 1005)
+                {
+                    throw new Bad(o + 1);
+                }
+                s.Blocks = new List<Entry> { id == 1 ? new Entry("vlan 1", true) : Block("vlan " + id, true) };
                 s.Mode = Mode.Vlan;
             }
             else if (b[0] == "time-range")
@@ -605,14 +602,42 @@ namespace StandInSwitch
                 // Layer 2 switch: no "ip routing"; unknown commands are rejected.
                 throw new Bad(o + (b[0] == "ip" ? 1 : 0));
             }
+            else if (body.StartsWith("errdisable recovery interval") && !neg && !Regex.IsMatch(body, @"^errdisable recovery interval \d+$"))
+            {
+                throw new Bad(o + 3);
+            }
+            else if (neg && b[0] == "monitor" && b.Length > 5)
+            {
+                // "no monitor session N source|destination interface X" removes only X from the session's list.
+                string head = string.Join(" ", b.Take(5));
+                List<string> gone = Members(string.Join(" ", b.Skip(5)));
+                foreach (Entry line in Config.Where(e => e.Sub == null && e.Text.StartsWith(head + " ")).ToList())
+                {
+                    List<string> left = Members(line.Text.Substring(head.Length)).Except(gone).ToList();
+                    if (left.Count == 0)
+                    {
+                        Config.Remove(line);
+                    }
+                    else
+                    {
+                        line.Text = head + " " + string.Join(" , ", left);
+                    }
+                }
+            }
             else
             {
                 Apply(Config, body, neg);
             }
         }
 
-        // "Fa0/1 - 3 , Gi0/1" -> long names (null for one that does not exist).
+        // "Fa0/1 , Gi0/1" -> long names (null for one that does not exist).
         List<string> Range(string spec)
+        {
+            return spec.Split(',').Select(Canon).Select(n => n != null && Block("interface " + n) != null ? n : null).ToList();
+        }
+
+        // A monitor session's port list, "Fa0/1 , Fa0/2 - 3" -> short names Fa0/1, Fa0/2, Fa0/3.
+        static List<string> Members(string spec)
         {
             var r = new List<string>();
             foreach (string part in spec.Split(','))
@@ -620,15 +645,15 @@ namespace StandInSwitch
                 Match m = Regex.Match(part.Trim(), @"^(.*?)(\d+)\s*-\s*(\d+)$");
                 if (!m.Success)
                 {
-                    r.Add(Canon(part));
+                    r.Add(part.Replace(" ", ""));
                     continue;
                 }
                 for (int i = int.Parse(m.Groups[2].Value); i <= int.Parse(m.Groups[3].Value); i++)
                 {
-                    r.Add(Canon(m.Groups[1].Value + i));
+                    r.Add(m.Groups[1].Value + i);
                 }
             }
-            return r.Select(n => n != null && Block("interface " + n) != null ? n : null).ToList();
+            return r;
         }
 
         public string VtpMode()
