@@ -141,6 +141,7 @@ namespace PRILEDOR
         {
             XmlDocument doc = new XmlDocument();
             fs.Position = 0;
+            bool firstStart = false;
 
             RegistryKey rkey = Registry.LocalMachine;
             rkey = rkey.OpenSubKey(@"SOFTWARE\PRILEDOR\PRILEDOR");
@@ -278,8 +279,7 @@ namespace PRILEDOR
                 doc.Load(fs);
 
                 MessageBox.Show("This is the first time you open PRILEDOR, you can enable the 30 day trial of full version or enter the serial in the settings section. Anyway you can use the quick connect forever without license costs.");
-                Settings SettingsForm = new Settings();
-                SettingsForm.Show();
+                firstStart = true;
             }
 
             //Read jou data
@@ -486,6 +486,12 @@ namespace PRILEDOR
                     ver_pro_expire_date = null;
                     ver_demo_expire_date = null;
                 }
+            }
+
+            if (firstStart)
+            {
+                Settings SettingsForm = new Settings();
+                SettingsForm.Show();
             }
         }
 
@@ -805,6 +811,8 @@ namespace PRILEDOR
 
             if (loadXMLdata("LastRefresh", null, null) != null && loadXMLdata("LastRefresh", null, null) != "0" && loadXMLdata("LastRefresh", null, null) != "")
                 curSwitch.SetLastRefresh(Double.Parse(loadXMLdata("LastRefresh", null, null)));
+            else
+                curSwitch.SetLastRefresh(0);
             labelConnectedTo.Text = "Working on " + curSwitchName + " (" + curSwitch.GetIP() + ")";
             labelConnectedTo.Visible = true;
 

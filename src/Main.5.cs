@@ -242,15 +242,15 @@ namespace PRILEDOR
 
                     Label labelSwitchWatt = new Label();
                     labelSwitchWatt.AutoSize = true;
-                    // The watt value is parsed with the current culture after '.' becomes ','. For
-                    // example "12.5" becomes "12,5", which is read as 12.5 only where comma is the
-                    // decimal separator.
-                    labelSwitchWatt.Text = loadXMLdata("TotalWattConsumed", swName, curSiteName).Replace('.', ',');
+                    // The row shows the watt value with ',' for '.', for example "12,5"; the
+                    // stored "12.5" is added to the total with the invariant culture.
+                    string storedWatt = loadXMLdata("TotalWattConsumed", swName, curSiteName);
+                    labelSwitchWatt.Text = storedWatt.Replace('.', ',');
                     double outWatt;
                     // Non-numeric values are still shown in the row but left out of the site
                     // total.
-                    if (labelSwitchWatt.Text != "" && double.TryParse(labelSwitchWatt.Text, out outWatt))
-                        siteTotalWatt += double.Parse(labelSwitchWatt.Text);
+                    if (storedWatt != "" && double.TryParse(storedWatt, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out outWatt))
+                        siteTotalWatt += outWatt;
 
                     TableLayoutPanelSiteInfo.Controls.Add(labelSwitchWatt, 6, i);
                     i++;
@@ -480,9 +480,10 @@ namespace PRILEDOR
             else
                 textBoxHelperAddress.Text = curVLAN.getVLANIPHelper(0);
 
-            // Setting Checked raises checkBoxDHCPSnooping_CheckedChanged, which does nothing when
-            // the value equals curVLAN's.
+            // Setting Checked raises checkBoxDHCPSnooping_CheckedChanged and
+            // checkBoxARPInspection_CheckedChanged, which do nothing when the value equals curVLAN's.
             checkBoxDHCPSnooping.Checked = curVLAN.getVLANDHCPSnooping();
+            checkBoxARPInspection.Checked = curVLAN.getVLANARPInspection();
             if (curVLAN.getSTPPriority() != "" && curVLAN.getSTPPriority() != null)
                 comboBoxSTPPriority.SelectedIndex = comboBoxSTPPriority.FindStringExact(curVLAN.getSTPPriority());
             else
@@ -632,6 +633,7 @@ namespace PRILEDOR
                 curSwitch.addNewVLAN(textBoxNewVLANID.Text, textBoxNewVLANName.Text);
                 tmp = curSwitch.addVLAN(textBoxNewVLANID.Text);
                 tmp.setVLANName(textBoxNewVLANName.Text);
+                tmp.setVLANIPMode("none");
                 comboBoxSelectVLAN.Items.Add(new ComboBoxItem(textBoxNewVLANName.Text, textBoxNewVLANID.Text));
 
                 if (curSwitch.bufferModified == true)

@@ -384,6 +384,7 @@ namespace PRILEDOR
                 {
                     curSwitch.changeEnergyWiseDomain(textBoxEnergyWiseDomain.Text.Trim(), textBoxEnergyWiseSecret.Text.Trim());
                     curSwitch.setEnergyWiseDomain(textBoxEnergyWiseDomain.Text.Trim());
+                    curSwitch.SetEnergyWise(true);
                     if (curSwitch.bufferModified) buttonApply.Enabled = true;
                 }
 
@@ -394,6 +395,7 @@ namespace PRILEDOR
                 textBoxEnergyWiseSecret.Text = "";
                 curSwitch.setEnergyWiseDomain("");
                 curSwitch.disableEnergyWise();
+                curSwitch.SetEnergyWise(false);
                 if (curSwitch.bufferModified) buttonApply.Enabled = true;
             }
         }
@@ -557,7 +559,7 @@ namespace PRILEDOR
 
         private void textBoxSNMPCommunity_TextChanged(object sender, EventArgs e)
         {
-
+            comboBoxSNMPWriteable_SelectedIndexChanged(sender, e);
         }
 
         private void comboBoxSNMPWriteable_SelectedIndexChanged(object sender, EventArgs e)

@@ -54,7 +54,7 @@ namespace PRILEDOR
         private string wattConsumed;
         private string totalWattConsumed;
         private string EnergyWiseDomain;
-        private string snmpCommunity;
+        private string snmpCommunity = "";
         private bool snmpWriteable = false;
         public List<Interface> interfaces = new List<Interface>();
         public List<VLAN> VLANs = new List<VLAN>();
@@ -1251,7 +1251,6 @@ namespace PRILEDOR
             {
                 addToBuffer("no vlan " + id);
                 addToBuffer("no interface vlan " + id);
-                addToBuffer("exit");
             }
         }
 
@@ -2691,8 +2690,7 @@ namespace PRILEDOR
                         {
                             setDot1xAuthControl(true);
                         }
-                        else if (lines.IndexOf("aaa authentication dot1x default group radius") >= 0 &&
-                                lines.IndexOf("aaa authorization network default group radius") >= 0)
+                        else if (lines.IndexOf("aaa authentication dot1x default group radius") >= 0)
                         {
                             setDot1xRadius(true);
                         }else if (lines.IndexOf("no aaa new-model") >= 0){
@@ -2829,8 +2827,7 @@ namespace PRILEDOR
 
                         tmp = my_read.Split('\n');
 
-                        interfaces.Clear();
-                        dictionaryInterface.Clear();
+                        clearNormalInterface();
 
                         foreach (string lines in tmp)
                         {

@@ -42,6 +42,11 @@ namespace PRILEDOR.Tests
                 Assert.Equal("127.0.0.3", doc.SelectSingleNode("/Library/Sites/Site[@Name='lab']/Switches/Switch[@Name='SW2']/IP").InnerText);
                 Assert.Contains("SW2", Main.dictionarySites["lab"].Cast<string>());
                 Assert.NotNull(Ui.Get(() => app.Main.deviceTree.Nodes["lab"].Nodes["SW2"]));
+
+                // Opened now, it was never refreshed: it is, with SW1's credentials, which SW2 refuses.
+                Ui.Run(() => Ui.Call(app.Main, "tmplabelNameCDP_DoubleClick", sw2, EventArgs.Empty));
+                Switches.WaitForRefresh(app);
+                Assert.True(Ui.HasMessage("Switch authentication failed"));
             }
         }
 
@@ -114,19 +119,23 @@ namespace PRILEDOR.Tests
             using (App app = new App(""))
             {
                 Switches.Sw1Telnet(app);
-                Ui.Run(() => app.Field<CheckBox>("checkBoxEnableEnergyWise").Checked = false);
+                CheckBox enable = app.Field<CheckBox>("checkBoxEnableEnergyWise");
+                Ui.Run(() => enable.Checked = false);
                 Switches.Apply(app);
                 Switches.Refresh(app);
                 Assert.DoesNotContain("energywise domain", Switches.SavedConfig(app));
+                Assert.False(Ui.Get(() => enable.Checked));
                 Ui.Run(() =>
                 {
                     app.Field<TextBox>("textBoxEnergyWiseDomain").Text = "LAB2";
                     app.Field<TextBox>("textBoxEnergyWiseSecret").Text = "newsecret";
-                    Ui.Call(app.Main, "textBoxEnergyWiseSecret_Leave", app.Main, EventArgs.Empty);
+                    enable.Checked = true;
                 });
+                Assert.True(app.Main.curSwitch.getEnergyWise());
                 Switches.Apply(app);
                 Switches.Refresh(app);
                 Assert.Equal("LAB2", app.Main.curSwitch.getEnergyWiseDomain());
+                Assert.True(Ui.Get(() => enable.Checked));
             }
         }
 

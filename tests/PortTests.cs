@@ -164,6 +164,11 @@ namespace PRILEDOR.Tests
                 Assert.Equal("Range", Switches.Port(app, range).getIfType());
                 Assert.Contains("Name=\"" + range + "\"", app.Xml());
 
+                // A Telnet refresh reads the ports again and keeps the range.
+                Switches.Refresh(app);
+                Assert.Equal("Range", Switches.Port(app, range).getIfType());
+                Assert.Contains("Name=\"" + range + "\"", app.Xml());
+
                 IfOptionForm options = Options(app, range);
                 Ui.Run(() => Ui.Call(options, "buttonDeleteRange_Click", options, EventArgs.Empty));
                 Assert.DoesNotContain("Name=\"" + range + "\"", app.Xml());

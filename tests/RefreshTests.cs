@@ -26,6 +26,7 @@ namespace PRILEDOR.Tests
                 Assert.Equal("10.0.10.50", sw.dictionaryVLAN["10"].getVLANIP());
                 Assert.Equal("transparent", sw.GetVTPMode());
                 Assert.Equal("10.0.0.1", sw.GetDefaultGateway());
+                Assert.True(sw.getDot1xRadius());
                 Assert.Contains("SW2", sw.CDP.Select(c => c.getDeviceID()));
 
                 XmlDocument doc = new XmlDocument();
@@ -68,6 +69,8 @@ namespace PRILEDOR.Tests
                 XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name='qcsite']/Switches/Switch[@Name='qcswitch']");
                 Assert.Equal("0", node["LastRefresh"].InnerText);
                 Assert.Empty(node.SelectNodes("Interfaces/Interface"));
+                // Nothing was asked for, so nothing is queued for the next Apply.
+                Assert.Null(app.Main.curSwitch.getBuffer());
             }
         }
 

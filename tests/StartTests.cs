@@ -9,6 +9,8 @@ namespace PRILEDOR.Tests
         [Fact]
         public void FirstStartCreatesTheLibraryAndKeepsTheLicenceOff()
         {
+            // As in a new process, before the options are read.
+            Ui.Run(() => { Main.timeoutMS = 0; Main.previewCMD = false; });
             using (App app = new App())
             {
                 Ui.WaitForMessage("This is the first time you open PRILEDOR");
@@ -22,7 +24,9 @@ namespace PRILEDOR.Tests
                 Assert.False(Main.ver_pro || Main.ver_demo);
                 Assert.False(Ui.Get(() => app.Main.deviceTree.Enabled));
                 Assert.NotNull(Ui.OpenForm<Quick_connect>());
-                Assert.NotNull(Ui.OpenForm<Settings>());
+                Settings settings = Ui.OpenForm<Settings>();
+                Assert.Equal("150", Ui.Get(() => Ui.Field<System.Windows.Forms.TextBox>(settings, "textBoxTimeout").Text));
+                Assert.True(Ui.Get(() => Ui.Field<System.Windows.Forms.CheckBox>(settings, "checkBoxPreviewCommands").Checked));
             }
         }
     }

@@ -16,11 +16,17 @@ namespace PRILEDOR.Tests
             {
                 Switches.Sw2Http(app);
                 ComboBox vlans = app.Field<ComboBox>("comboBoxSelectVLAN");
+                ComboBox mode = app.Field<ComboBox>("comboBoxIPAddressMode");
+                Ui.Answer = DialogResult.Yes;
                 Ui.Run(() =>
                 {
+                    // The commands queued after a removal reach the switch too.
+                    Switches.Select(vlans, "40");
+                    Ui.Call(app.Main, "buttonRemoveVLAN_Click", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxNewVLANID").Text = "50";
                     app.Field<TextBox>("textBoxNewVLANName").Text = "TEST";
                     Ui.Call(app.Main, "buttonAddVLAN_Click", app.Main, EventArgs.Empty);
+                    Switches.Select(vlans, "50");
                     Switches.Select(vlans, "30");
                     app.Field<TextBox>("textBoxIPAddress").Text = "10.0.30.5";
                     Ui.Call(app.Main, "textBoxIPAddress_Leave", app.Main, EventArgs.Empty);
@@ -30,13 +36,7 @@ namespace PRILEDOR.Tests
                     app.Field<CheckBox>("checkBoxARPInspection").Checked = true;
                     Switches.Select(app.Field<ComboBox>("comboBoxSTPPriority"), "8192");
                     Switches.Select(vlans, "1");
-                    Switches.Select(app.Field<ComboBox>("comboBoxIPAddressMode"), "dhcp");
-                });
-                Ui.Answer = DialogResult.Yes;
-                Ui.Run(() =>
-                {
-                    Switches.Select(vlans, "40");
-                    Ui.Call(app.Main, "buttonRemoveVLAN_Click", app.Main, EventArgs.Empty);
+                    Switches.Select(mode, "dhcp");
                 });
                 Switches.Apply(app);
                 Switches.Refresh(app);
@@ -50,6 +50,15 @@ namespace PRILEDOR.Tests
                 Assert.True(v30.getVLANARPInspection());
                 Assert.Equal("8192", v30.getSTPPriority());
                 Assert.Equal("dhcp", sw.dictionaryVLAN["1"].getVLANIPMode());
+                CheckBox arp = app.Field<CheckBox>("checkBoxARPInspection");
+                Assert.True(Ui.Get(() => { Switches.Select(vlans, "30"); return arp.Checked; }));
+                Assert.False(Ui.Get(() => { Switches.Select(vlans, "1"); return arp.Checked; }));
+
+                Ui.Run(() => Switches.Select(mode, "none"));
+                Switches.Apply(app);
+                Switches.Refresh(app);
+                Assert.Equal("none", app.Main.curSwitch.dictionaryVLAN["1"].getVLANIPMode());
+                Ui.Run(() => { Switches.Select(vlans, "30"); Switches.Select(vlans, "1"); });
             }
         }
 
@@ -172,7 +181,7 @@ namespace PRILEDOR.Tests
                     Ui.Call(app.Main, "buttonRadius1Update_Click_1", app.Main, EventArgs.Empty);
                     Ui.Call(app.Main, "buttonRadius2Delete_Click_1", app.Main, EventArgs.Empty);
                     app.Field<TextBox>("textBoxSNMPCommunity").Text = "lab";
-                    Switches.Select(app.Field<ComboBox>("comboBoxSNMPWriteable"), "read-only");
+                    Ui.Call(app.Main, "textBoxSNMPCommunity_TextChanged", app.Main, EventArgs.Empty);
                 });
                 Assert.True(Ui.HasMessage("Invalid IP address"));
                 Switches.Apply(app);
@@ -187,7 +196,7 @@ namespace PRILEDOR.Tests
                 Assert.Equal("radkey70", sw.getRadius1Secret());
                 Assert.Equal("", sw.getRadius2IP());
                 Assert.Equal("lab", sw.getsnmpCommunity());
-                Assert.False(sw.getsnmpWriteable());
+                Assert.True(sw.getsnmpWriteable());
                 string config = Switches.SavedConfig(app);
                 Assert.DoesNotContain("dot1x system-auth-control", config);
                 Assert.DoesNotContain("aaa authentication dot1x default group radius", config);
