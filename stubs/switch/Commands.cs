@@ -41,12 +41,12 @@ namespace StandInSwitch
             {
                 throw new Bad(w.Length + 1);
             }
-            IEnumerable<string> lines = o.Split('\n').Take(o.Split('\n').Length - 1);
             if (!M(f, 0, "include") || f[0] == "")
             {
                 throw new Bad(w.Length);
             }
-            return string.Concat(lines.Where(l => re.IsMatch(l)).Select(l => l + "\n"));
+            string[] lines = o.Split('\n');
+            return string.Concat(lines.Take(lines.Length - 1).Where(l => re.IsMatch(l)).Select(l => l + "\n"));
         }
 
         string Run(string[] w, bool priv, Session s)
