@@ -28,6 +28,11 @@ namespace PRILEDOR
         private void buttonCreate_Click(object sender, EventArgs e)
         {
             ArrayList members = new ArrayList(listBoxMembers.Items);
+            if (members.Count == 0)
+            {
+                MessageBox.Show("Tick at least one port");
+                return;
+            }
             string name = "range " + String.Join(" , ", members.ToArray());
             if (curSwitch.dictionaryInterface.ContainsKey(name))
             {

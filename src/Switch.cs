@@ -1444,6 +1444,23 @@ namespace PRILEDOR
             }
         }
         /// <summary>
+        /// Method that puts the switch-wide values back before a refresh reads them
+        /// </summary>
+        private void clearSwitchValues()
+        {
+            EnergyWiseEnabled = false;
+            EnergyWiseDomain = null;
+            wattConsumed = null;
+            totalWattConsumed = null;
+            this.EnergyWise.Clear();
+            dictionaryEnergyWise.Clear();
+            ipRouting = portfastDefault = portfastBpduguard = portfastBpdufilter = false;
+            dot1xAuthControl = dot1xRadius = snmpWriteable = false;
+            snmpCommunity = "";
+            radius2ip = radius2secret = radius2ports = "";
+            vtpPassword = defaultGateway = null;
+        }
+        /// <summary>
         /// Method that get file md5
         /// </summary>
         /// <param name="fileName"></param>
@@ -1512,6 +1529,7 @@ namespace PRILEDOR
             string configHTTP = iosOverHTTP("show ver");
             
             if (configHTTP == null) return false;
+            clearSwitchValues();
             
 
             if (configHTTP != "" )
@@ -2459,6 +2477,7 @@ namespace PRILEDOR
                     double secondsSinceEpoch = t.TotalSeconds;
 
                     SetLastRefresh(secondsSinceEpoch);
+                    clearSwitchValues();
 
                     string type = "show version | include Software|Model|serial";
                     string my_read;

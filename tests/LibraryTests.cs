@@ -120,7 +120,7 @@ namespace PRILEDOR.Tests
                 app.Click("buttonRefreshSelected_Click");
                 Ui.WaitFor(() => Shows(app, "WS-C2960-24TT-L") && Shows(app, "15.0(2)EX5"), 120);
                 Assert.True(Shows(app, "WS-C2960X-24PS-L"));
-                Assert.True(Shows(app, "108.6 Watt"));
+                Assert.True(Shows(app, "54.3 Watt"));
 
                 Ui.Run(() =>
                 {

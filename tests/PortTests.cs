@@ -148,6 +148,13 @@ namespace PRILEDOR.Tests
             using (App app = new App(""))
             {
                 Switches.Sw1Telnet(app);
+                // With no port ticked, Create is refused and the form stays open.
+                app.Click("buttonIfGroup_Click");
+                FormIfGroup none = Ui.OpenForm<FormIfGroup>();
+                Ui.Run(() => Ui.Call(none, "buttonCreate_Click", none, EventArgs.Empty));
+                Assert.True(Ui.HasMessage("Tick at least one port"));
+                Ui.Run(() => none.Close());
+
                 CheckBox fa03 = Switches.Cell<CheckBox>(app, "Fa0/3", 0);
                 CheckBox fa04 = Switches.Cell<CheckBox>(app, "Fa0/4", 0);
                 Ui.Run(() => { fa03.Checked = true; fa04.Checked = true; });

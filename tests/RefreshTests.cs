@@ -28,6 +28,7 @@ namespace PRILEDOR.Tests
                 Assert.Equal("10.0.0.1", sw.GetDefaultGateway());
                 Assert.True(sw.getDot1xRadius());
                 Assert.Contains("SW2", sw.CDP.Select(c => c.getDeviceID()));
+                Assert.Equal("LAB", sw.getEnergyWiseDomain());
 
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(app.Xml());
@@ -36,6 +37,13 @@ namespace PRILEDOR.Tests
                 Assert.Equal(5, node.SelectNodes("Interfaces/Interface").Count);
                 Assert.Single(Directory.GetFiles(Path.Combine(app.Data, "Sites/qcsite/qcswitch"), "*.cfg"));
                 Assert.Equal("Working on 127.0.0.2", Ui.Get(() => app.Field<System.Windows.Forms.Label>("labelConnectedTo").Text));
+
+                // SW2, read next in the same Main, shows none of SW1's switch-wide values.
+                Switches.Sw2Http(app);
+                Assert.False(Ui.Get(() => app.Field<System.Windows.Forms.CheckBox>("checkBoxEnableEnergyWise").Checked));
+                Assert.Equal("", Ui.Get(() => app.Field<System.Windows.Forms.TextBox>("textBoxEnergyWiseDomain").Text));
+                Assert.False(app.Main.curSwitch.GetSTPPortFastDefault());
+                Assert.False(app.Main.curSwitch.getDot1xRadius());
             }
         }
 
