@@ -498,7 +498,7 @@ namespace PRILEDOR
         private void populateBitToMask()
         {
             dictionaryBitToMask.Add("32", "255.255.255.255");
-            dictionaryBitToMask.Add("31", "255.255.255.255");
+            dictionaryBitToMask.Add("31", "255.255.255.254");
             dictionaryBitToMask.Add("30", "255.255.255.252");
             dictionaryBitToMask.Add("29", "255.255.255.248");
             dictionaryBitToMask.Add("28", "255.255.255.240");
@@ -556,7 +556,7 @@ namespace PRILEDOR
                     SiteNode.Text = node.Attributes["Name"].Value;
                     SiteNode.Name = node.Attributes["Name"].Value;
 
-                    XmlNodeList SwitchNodes = doc.SelectNodes("descendant::Site[@Name='" + node.Attributes["Name"].Value + "']/Switches/Switch");
+                    XmlNodeList SwitchNodes = doc.SelectNodes("descendant::Site[@Name=" + XPathLiteral(node.Attributes["Name"].Value) + "]/Switches/Switch");
                     ArrayList arr = new ArrayList();
 
                     foreach (XmlNode SwitchNode in SwitchNodes)
@@ -605,9 +605,10 @@ namespace PRILEDOR
             fs.Position = 0;
             doc.Load(fs);
 
-            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name='" + oldsitename + "']");
+            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name=" + XPathLiteral(oldsitename) + "]");
             node.Attributes["Name"].Value = newsitename;
 
+            fs.Close();
             fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(fs);
         }
@@ -623,6 +624,7 @@ namespace PRILEDOR
             site.AppendChild(doc.CreateElement("Switches"));
             doc.SelectSingleNode("/Library/Sites").AppendChild(site);
 
+            fs.Close();
             fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(fs);
         }
@@ -633,7 +635,7 @@ namespace PRILEDOR
             fs.Position = 0;
             doc.Load(fs);
 
-            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name='" + sitename + "']/Switches/Switch[@Name='" + oldname + "']");
+            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name=" + XPathLiteral(sitename) + "]/Switches/Switch[@Name=" + XPathLiteral(oldname) + "]");
             node.Attributes["Name"].Value = newname;
             node["IP"].InnerText = ip;
             node["Username"].InnerText = username;
@@ -650,6 +652,7 @@ namespace PRILEDOR
                 node.AppendChild(xmlType);
             }
 
+            fs.Close();
             fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(fs);
         }
@@ -659,13 +662,14 @@ namespace PRILEDOR
             XmlDocument doc = new XmlDocument();
             fs.Position = 0;
             doc.Load(fs);
-            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name='" + sitename + "']");
+            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name=" + XPathLiteral(sitename) + "]");
             XmlNode sitenode = doc.SelectSingleNode("descendant::Sites");
             if (node != null)
                 sitenode.RemoveChild(node);
             else
                 Main.log("[Delete site] Can't find node in XML");
 
+            fs.Close();
             fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(fs);
         }
@@ -676,10 +680,11 @@ namespace PRILEDOR
 
             fs.Position = 0;
             doc.Load(fs);
-            XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name='" + sitename + "']/Switches/Switch[@Name='" + switchname + "']");
-            XmlNode switchesnode = doc.SelectSingleNode("/Library/Sites/Site[@Name='" + sitename + "']/Switches");
+            XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name=" + XPathLiteral(sitename) + "]/Switches/Switch[@Name=" + XPathLiteral(switchname) + "]");
+            XmlNode switchesnode = doc.SelectSingleNode("/Library/Sites/Site[@Name=" + XPathLiteral(sitename) + "]/Switches");
             switchesnode.RemoveChild(node);
 
+            fs.Close();
             fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(fs);
         }
@@ -716,8 +721,22 @@ namespace PRILEDOR
                 sitestop.AppendChild(site);
             }
             library.AppendChild(sitestop);
+            fs.SetLength(0);
             xmldoc.Save(fs);
             return true;
+        }
+
+        /// <summary>
+        /// A site or switch name as an XPath string literal: in ' or " quotes, or joined with
+        /// concat() when it holds both
+        /// </summary>
+        public static string XPathLiteral(string value)
+        {
+            if (value == null || value.IndexOf('\'') < 0)
+                return "'" + value + "'";
+            if (value.IndexOf('"') < 0)
+                return "\"" + value + "\"";
+            return "concat('" + value.Replace("'", "', \"'\", '") + "')";
         }
 
         public static bool isValidEmail(string inputEmail)
@@ -767,7 +786,7 @@ namespace PRILEDOR
             if (site == null)
                 site = curSiteName;
             Main.log("Read from XML site: " + site + " switch: " + switchname + " Var: " + var);
-            XmlNode xmlnode = xmlConfig.SelectSingleNode("/Library/Sites/Site[@Name='" + site + "']/Switches/Switch[@Name='" + switchname + "']/" + var);
+            XmlNode xmlnode = xmlConfig.SelectSingleNode("/Library/Sites/Site[@Name=" + XPathLiteral(site) + "]/Switches/Switch[@Name=" + XPathLiteral(switchname) + "]/" + var);
             if (xmlnode != null)
             {
                 Main.log("Got: " + xmlnode.InnerText);

@@ -33,7 +33,7 @@ namespace PRILEDOR
 
             XmlNodeList xnlsw;
 
-            xnlsw = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/ErrDisableConfig/RecoveryInterval");
+            xnlsw = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/ErrDisableConfig/RecoveryInterval");
             if (xnlsw.Count > 0)
             {
                 log("Read " + xnlsw.Count + " VLAN from XML");
@@ -45,7 +45,7 @@ namespace PRILEDOR
                 }
             }
 
-            xnlsw = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/ErrDisableConfig/Entry");
+            xnlsw = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/ErrDisableConfig/Entry");
             if (xnlsw.Count > 0)
             {
                 log("Read " + xnlsw.Count + " VLAN from XML");
@@ -69,7 +69,7 @@ namespace PRILEDOR
             // The list and the dictionary are cleared together so they stay in step.
             curSwitch.VLANs.Clear();
             curSwitch.dictionaryVLAN.Clear();
-            XmlNodeList xnlSites = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/VLANs/VLAN");
+            XmlNodeList xnlSites = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/VLANs/VLAN");
             if (xnlSites.Count > 0)
             {
                 log("Read " + xnlSites.Count + " VLAN from XML");
@@ -119,7 +119,7 @@ namespace PRILEDOR
             // This reads the form-level xmlConfig rather than reparsing fs as the VLAN and
             // err-disable loaders do, so that field must already hold the loaded library before
             // this runs.
-            XmlNodeList xnlObj = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/TimeRanges/TimeRange");
+            XmlNodeList xnlObj = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/TimeRanges/TimeRange");
 
             if (xnlObj.Count > 0)
             {
@@ -187,7 +187,7 @@ namespace PRILEDOR
             curSwitch.CDP.Clear();
             curSwitch.dictionaryCDP.Clear();
 
-            XmlNodeList xnlCDP = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/CDPEntries/CDP");
+            XmlNodeList xnlCDP = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/CDPEntries/CDP");
             if (xnlCDP.Count > 0)
             {
                 log("Read " + xnlCDP.Count + " CDP from XML");
@@ -226,7 +226,7 @@ namespace PRILEDOR
             curSwitch.EnergyWise.Clear();
             curSwitch.dictionaryEnergyWise.Clear();
 
-            XmlNodeList xnlEW = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/EnergyWiseEntries/EnergyWise");
+            XmlNodeList xnlEW = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/EnergyWiseEntries/EnergyWise");
             if (xnlEW.Count > 0)
             {
                 log("Read " + xnlEW.Count + " EnergyWise from XML");
@@ -560,11 +560,11 @@ namespace PRILEDOR
                     comboBoxLevel.DropDownStyle = ComboBoxStyle.DropDownList;
                   
 
-                    // With more than one level value, index i of this list gives the wattage for
-                    // level i, and indices 0 to 10 are read. The list therefore needs eleven
-                    // entries, one per level. Otherwise the choices are the bare numbers 0 to 10.
+                    // With eleven level values, one per level, index i of this list gives the
+                    // wattage for level i, and indices 0 to 10 are read. Otherwise the choices are
+                    // the bare numbers 0 to 10.
                     ArrayList ewLevelOfWatt = thisItem.getLevels();
-                    if (ewLevelOfWatt != null && ewLevelOfWatt.Count > 1)
+                    if (ewLevelOfWatt != null && ewLevelOfWatt.Count > 10)
                     {
                         // Each item reads e.g. "3 Standby (2.5 W)" when level 3 of this device is
                         // listed as 2.5.

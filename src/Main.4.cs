@@ -22,9 +22,8 @@ namespace PRILEDOR
         public void loadXMLInterfaces()
         {
             // Selects every Interface element of the current switch within the current site. The
-            // site and switch names are joined straight into the XPath literal, so a name that
-            // contains an apostrophe ends the literal early.
-            XmlNodeList nodeInterfaces = xmlConfig.SelectNodes("/Library/Sites/Site[@Name='" + curSiteName + "']/Switches/Switch[@Name='" + curSwitchName + "']/Interfaces/Interface");
+            // site and switch names are quoted by XPathLiteral, so a name may contain an apostrophe.
+            XmlNodeList nodeInterfaces = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/Interfaces/Interface");
 
             // An empty result is not an error here: the else branch clears both interface
             // collections, so the form never shows ports left over from the switch viewed before.

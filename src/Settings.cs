@@ -150,6 +150,7 @@ namespace PRILEDOR
 			}
 			
 			//overwrite the xml file
+			Main.fs.Close();
 			Main.fs=new FileStream(Main.path+"/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
 			doc.Save(Main.fs);
 			

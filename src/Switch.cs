@@ -4665,8 +4665,8 @@ namespace PRILEDOR
             Main.fs.Position = 0;
             doc.Load(Main.fs);
 
-            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name='" + GetSite() + "']/Switches/Switch[@Name='" + GetName() + "']");
-            XmlNode site = doc.SelectSingleNode("descendant::Site[@Name='" + GetSite() + "']/Switches");
+            XmlNode node = doc.SelectSingleNode("descendant::Site[@Name=" + Main.XPathLiteral(GetSite()) + "]/Switches/Switch[@Name=" + Main.XPathLiteral(GetName()) + "]");
+            XmlNode site = doc.SelectSingleNode("descendant::Site[@Name=" + Main.XPathLiteral(GetSite()) + "]/Switches");
 
             XmlElement sw = doc.CreateElement("Switch");
             sw.SetAttribute("Name", GetName());

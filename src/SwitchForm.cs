@@ -48,7 +48,7 @@ namespace PRILEDOR
             XmlDocument doc = new XmlDocument();
             Main.fs.Position = 0;
             doc.Load(Main.fs);
-            XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name='" + site() + "']/Switches/Switch[@Name='" + listBoxSwitches.SelectedItem + "']");
+            XmlNode node = doc.SelectSingleNode("/Library/Sites/Site[@Name=" + Main.XPathLiteral(site()) + "]/Switches/Switch[@Name=" + Main.XPathLiteral(listBoxSwitches.SelectedItem.ToString()) + "]");
             textBoxName.Text = listBoxSwitches.SelectedItem.ToString();
             textBoxIP.Text = node["IP"].InnerText;
             textBoxUsername.Text = node["Username"].InnerText;

@@ -50,9 +50,13 @@ namespace PRILEDOR.Tests
                 Assert.True(Main.dictionarySites.ContainsKey("core") && !Main.dictionarySites.ContainsKey("lab"));
                 Assert.Equal("core", Ui.Get(() => app.Main.deviceTree.Nodes["core"].Text));
 
+                // A name with an apostrophe is renamed from and deleted like any other.
+                click("Bob's lab", "buttonRename_Click");
+                click("Bob's core", "buttonRename_Click");
+                Assert.NotNull(Library(app).SelectSingleNode("/Library/Sites/Site[@Name=\"Bob's core\"]"));
                 Ui.Run(() => Ui.Call(form, "buttonDelete_Click", form, EventArgs.Empty));
-                Assert.Null(Library(app).SelectSingleNode("/Library/Sites/Site[@Name='core']"));
-                Assert.False(Main.dictionarySites.ContainsKey("core"));
+                Assert.Null(Library(app).SelectSingleNode("/Library/Sites/Site[@Name=\"Bob's core\"]"));
+                Assert.False(Main.dictionarySites.ContainsKey("Bob's core"));
                 Assert.Equal(0, Ui.Get(() => app.Main.deviceTree.Nodes.Count));
             }
         }

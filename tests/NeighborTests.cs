@@ -113,6 +113,19 @@ namespace PRILEDOR.Tests
         }
 
         [Fact]
+        public void AnEnergyWiseDeviceWithFewLevelValuesIsOfferedTheBareLevels()
+        {
+            using (Switches switches = new Switches(sw1 => sw1.Replace("|10|0.0 6.3 6.3 6.3 6.3 6.3 6.3 6.3 6.3 6.3 6.3", "|10|0.0 6.3 6.3")))
+            using (App app = new App(""))
+            {
+                Switches.Sw1Telnet(app);
+                ComboBox phone = LevelOf(app, "SEP001122334455");
+                Assert.Equal(11, Ui.Get(() => phone.Items.Count));
+                Assert.Equal("10", Ui.Get(() => phone.SelectedItem.ToString()));
+            }
+        }
+
+        [Fact]
         public void TheEnergyWiseDomainIsDisabledAndSetAgain()
         {
             using (Switches switches = new Switches())

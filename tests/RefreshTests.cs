@@ -11,7 +11,8 @@ namespace PRILEDOR.Tests
         [Fact]
         public void QuickConnectOverTelnetLoadsTheSwitch()
         {
-            using (Switches switches = new Switches())
+            // VLAN 10 leases a /31 address.
+            using (Switches switches = new Switches(sw1 => sw1.Replace("10.0.10.50/24", "10.0.10.50/31")))
             using (App app = new App(""))
             {
                 Switches.Sw1Telnet(app);
@@ -24,6 +25,7 @@ namespace PRILEDOR.Tests
                 Assert.Equal("bpduguard", Switches.Port(app, "Fa0/3").getErrDisCause());
                 Assert.Equal(new[] { "1", "10", "20", "99" }, sw.VLANs.Select(v => v.getVLANId()));
                 Assert.Equal("10.0.10.50", sw.dictionaryVLAN["10"].getVLANIP());
+                Assert.Equal("255.255.255.254", sw.dictionaryVLAN["10"].getVLANMask());
                 Assert.Equal("transparent", sw.GetVTPMode());
                 Assert.Equal("10.0.0.1", sw.GetDefaultGateway());
                 Assert.True(sw.getDot1xRadius());

@@ -8,7 +8,7 @@ namespace PRILEDOR.Tests
 {
     /// <summary>
     /// The two stand-in switches of stubs/switch, SW1 on 127.0.0.2 and SW2 on 127.0.0.3, each on
-    /// its own copy of its state file.
+    /// its own copy of its state file; sw1, when given, changes SW1's state text before it starts.
     /// </summary>
     public class Switches : IDisposable
     {
@@ -16,7 +16,7 @@ namespace PRILEDOR.Tests
         public string State1, State2;
         private SwitchServer server1, server2;
 
-        public Switches()
+        public Switches(Func<string, string> sw1 = null)
         {
             string dir = Ui.TempDir();
             string stubs = AppDomain.CurrentDomain.BaseDirectory;
@@ -24,6 +24,8 @@ namespace PRILEDOR.Tests
             State2 = Path.Combine(dir, "sw2.txt");
             File.Copy(Path.Combine(stubs, "sw1.txt"), State1);
             File.Copy(Path.Combine(stubs, "sw2.txt"), State2);
+            if (sw1 != null)
+                File.WriteAllText(State1, sw1(File.ReadAllText(State1)));
             server1 = new SwitchServer(Sw1, State1);
             server2 = new SwitchServer(Sw2, State2);
             server1.Start();
