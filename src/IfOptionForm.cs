@@ -75,9 +75,11 @@ namespace PRILEDOR
                 labelAllowedVLANs.Enabled = true;
                 if (curIF.getVLANAllowed() != null)
                 {
-                    // Ids are matched as exact strings after splitting on commas. For example,
-                    // "1,5,10" checks the VLANs with ids "1", "5" and "10".
-                    String[] allowedVLANs = curIF.getVLANAllowed().Replace("-", "").Split(new char[] { ',' });
+                    // Ids are matched as exact strings after splitting on commas, a range giving each
+                    // id in it. For example, "1,5-7" checks the VLANs with ids "1", "5", "6" and "7".
+                    String[] allowedVLANs = curIF.getVLANAllowed().Split(new char[] { ',' })
+                        .SelectMany(r => r.IndexOf("-") < 0 ? new[] { r } : Enumerable.Range(Int32.Parse(r.Split('-')[0]), Int32.Parse(r.Split('-')[1]) - Int32.Parse(r.Split('-')[0]) + 1).Select(id => id.ToString()))
+                        .ToArray();
                     // i tracks the position of the item just added, since SetItemCheckState takes
                     // an index. Each VLAN adds exactly one item, so i matches Items.Count - 1.
                     int i = 0;
@@ -126,7 +128,7 @@ namespace PRILEDOR
             comboBoxAuthOrder.Items.Add(new ComboBoxItem("", "mab"));
             comboBoxAuthOrder.Items.Add(new ComboBoxItem("", "mab,dot1x"));
             comboBoxAuthOrder.Items.Add(new ComboBoxItem("", "mab,dot1x,webauth"));
-            if (curIF.getAuthOrder() != "" && curIF.getAuthOrder() != null && curIF.getAuthOrder().IndexOf(",")>=0) comboBoxAuthOrder.SelectedIndex = comboBoxAuthOrder.FindStringExact(curIF.getAuthOrder().Replace(' ', ','));
+            if (curIF.getAuthOrder() != "" && curIF.getAuthOrder() != null) comboBoxAuthOrder.SelectedIndex = comboBoxAuthOrder.FindStringExact(curIF.getAuthOrder().Replace(' ', ','));
 
             // "no-guest-vlan" is listed first, ahead of every VLAN id of the switch.
             comboBoxguestVLAN.Items.Add(new ComboBoxItem("", "no-guest-vlan"));
@@ -268,6 +270,7 @@ namespace PRILEDOR
             {
                 
                 curSwitch.setIfAllowedVLAN(curIF.getName(), allowedVlansString);
+                curIF.setIfVLANAllowed(allowedVlansString);
                 Form1ApplyButton.Enabled= true;
 
             }
@@ -507,6 +510,7 @@ namespace PRILEDOR
             {
                 buttonGetCurrentMAC.Text = "Loading...";
                 buttonGetCurrentMAC.Enabled = false;
+                comboBoxSecureMAC.Items.Clear();
                 backgroundWorkerLoadMAC.RunWorkerAsync();
             }
         }

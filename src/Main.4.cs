@@ -34,6 +34,7 @@ namespace PRILEDOR
                 // Cleaned interfaces lists
                 curSwitch.interfaces.Clear();
                 curSwitch.dictionaryInterface.Clear();
+                curSwitch.dictionaryIfRange.Clear();
 
                 foreach (XmlNode node in nodeInterfaces)
                 {
@@ -71,9 +72,9 @@ namespace PRILEDOR
                         if (node["IfRangeList"].InnerText.IndexOf(",") >= 0)
                             foreach (string myString in node["IfRangeList"].InnerText.Split(','))
                                 arrayList.Add(myString);
-                        // dictionaryIfRange is not cleared at the start of this method. The first
-                        // entry stored under a display name therefore stays, even when the method
-                        // runs again.
+                        // dictionaryIfRange is cleared with the interface lists above, so it holds
+                        // only this switch's ranges; the first entry stored under a display name
+                        // stays.
                         if (!curSwitch.dictionaryIfRange.ContainsKey(newInterface.getDisplayName()))
                             curSwitch.dictionaryIfRange.Add(newInterface.getDisplayName(), arrayList);
                     }
@@ -328,10 +329,11 @@ namespace PRILEDOR
             tableLayoutPanelInterfaces.AutoSize = true;
             // Both lookup dictionaries are cleared together with the panel's controls. Each row
             // then Adds its interface name again, and Add would throw on a name left over from the
-            // previous fill.
+            // previous fill. The old controls are disposed, which also takes them off the panel.
             dictionaryAccessVLAN.Clear();
             dictionaryVoiceVLAN.Clear();
-            tableLayoutPanelInterfaces.Controls.Clear();
+            while (tableLayoutPanelInterfaces.Controls.Count > 0)
+                tableLayoutPanelInterfaces.Controls[0].Dispose();
 
 
             label0.Font = new Font(label0.Font, FontStyle.Bold);
@@ -417,8 +419,8 @@ namespace PRILEDOR
                 comboBoxIfMode.Items.Add(new ComboBoxItem("", "Access"));
                 comboBoxIfMode.Items.Add(new ComboBoxItem("", "Trunk"));
                 // The stored values "static access", "dynamic auto" and "trunk" map to the three
-                // fixed choices. Any other mode is added as an extra plain-string item so that it
-                // can still be shown as selected.
+                // fixed choices. Any other mode is added as an extra item so that it can still be
+                // shown as selected.
                 if (netif.getIfMode() == "static access")
                     comboBoxIfMode.SelectedIndex = comboBoxIfMode.FindStringExact("Access");
                 else if (netif.getIfMode() == "dynamic auto")
@@ -427,10 +429,7 @@ namespace PRILEDOR
                     comboBoxIfMode.SelectedIndex = comboBoxIfMode.FindStringExact("Trunk");
                 else
                 {
-                    // This extra item is a plain string, not a ComboBoxItem, so choosing it later
-                    // would make the cast in comboIfMode_SelectChanged throw. It is reached only
-                    // when the combo box is enabled, that is, when the port has no channel group.
-                    comboBoxIfMode.Items.Add(netif.getIfMode());
+                    comboBoxIfMode.Items.Add(new ComboBoxItem("", netif.getIfMode()));
                     comboBoxIfMode.SelectedIndex = comboBoxIfMode.FindStringExact(netif.getIfMode());
                 }
 
@@ -487,9 +486,11 @@ namespace PRILEDOR
                 System.Windows.Forms.ComboBox comboBoxIfVoiceVLAN = new System.Windows.Forms.ComboBox();
                 comboBoxIfVoiceVLAN.Name = netif.getName();
                 comboBoxIfVoiceVLAN.Items.Clear();
-                // The "0" entry stands for no voice VLAN. It is the first item but is not selected
-                // by default; nothing is selected unless a VLAN id matches.
+                // The "0" entry stands for no voice VLAN, which the switch reports as "none". It is
+                // selected for a port without one; otherwise the item whose VLAN id matches is.
                 comboBoxIfVoiceVLAN.Items.Add(new ComboBoxItem("none", "0"));
+                if (netif.getIfVoiceVLAN() == "0" || netif.getIfVoiceVLAN() == "none")
+                    comboBoxIfVoiceVLAN.SelectedIndex = 0;
 
                 foreach (VLAN vlan in curSwitch.VLANs)
                 {
@@ -620,9 +621,9 @@ namespace PRILEDOR
             #region STP Priority
             comboBoxSTPPriority.Items.Clear();
             comboBoxSTPPriority.Items.Add(new ComboBoxItem("", ""));
-            // This offers priorities in steps of 4096, from 4096 (prio 1) to 65536 (prio 16),
+            // This offers priorities in steps of 4096, from 0 (prio 0) to 61440 (prio 15),
             // after an empty choice that means none.
-            for (int prio = 1; prio <= 16; prio++)
+            for (int prio = 0; prio <= 15; prio++)
             {
                 comboBoxSTPPriority.Items.Add(new ComboBoxItem("", (prio * 4096).ToString()));
             }
@@ -900,11 +901,11 @@ namespace PRILEDOR
                 comboBoxVoiceVLAN.Enabled = true;
             }
 
-            //Select the current item in the interface parameter dictionary
-            currIF.setIfMode(((ComboBoxItem)itemName).Text);
+            //Select the current item in the interface parameter dictionary, in the form the
+            //switch reports it ("static access", "dynamic auto", "trunk"), which the grid compares
+            currIF.setIfMode(((ComboBoxItem)itemName).Text == "Access" ? "static access" : ((ComboBoxItem)itemName).Text == "Dynamic" ? "dynamic auto" : ((ComboBoxItem)itemName).Text.ToLower());
 
-            // The displayed choice ("Dynamic", "Access" or "Trunk") is what gets stored and
-            // queued, not the "static access" form that is read from XML.
+            // The displayed choice ("Dynamic", "Access" or "Trunk") is what gets queued.
             curSwitch.setIfMode(tmp.Name, ((ComboBoxItem)itemName).Text);
 
             // Activate apply Button

@@ -11,31 +11,41 @@ namespace PRILEDOR.Tests
         [Fact]
         public void GridChangesAreAppliedToThePorts()
         {
-            using (Switches switches = new Switches())
+            // Fa0/3 starts in a mode the mode box does not list.
+            using (Switches switches = new Switches(sw1 => sw1.Replace("interface FastEthernet0/3\n switchport mode access", "interface FastEthernet0/3\n switchport mode dynamic desirable")))
             using (App app = new App(""))
             {
                 Switches.Sw1Telnet(app);
                 CheckBox enable = Switches.Cell<CheckBox>(app, "Fa0/1", 3);
                 TextBox description = Switches.Cell<TextBox>(app, "Fa0/2", 4);
                 ComboBox mode = Switches.Cell<ComboBox>(app, "Gi0/1", 5);
+                ComboBox fa03Mode = Switches.Cell<ComboBox>(app, "Fa0/3", 5);
                 ComboBox access = Switches.Cell<ComboBox>(app, "Fa0/3", 6);
                 ComboBox voice = Switches.Cell<ComboBox>(app, "Fa0/2", 7);
                 Ui.Run(() =>
                 {
                     enable.Checked = false;
-                    description.Text = "Desk-7";
+                    description.Text = "Desk 7";
                     Ui.Call(app.Main, "textIfDescription_Leave", description, EventArgs.Empty);
                     Switches.Select(mode, "Access");
+                    Assert.Equal("dynamic desirable", fa03Mode.SelectedItem.ToString());
+                    Switches.Select(fa03Mode, "Access");
+                    fa03Mode.SelectedIndex = fa03Mode.Items.Count - 1;
                     Switches.Select(access, "20");
                     Switches.Select(voice, "0");
                 });
                 Switches.Apply(app);
                 Switches.Refresh(app);
+                // The grid is built anew and the old one disposed.
+                Assert.True(Ui.Get(() => enable.IsDisposed));
                 Assert.False(Switches.Port(app, "Fa0/1").getIfStatus());
-                Assert.Equal("Desk-7", Switches.Port(app, "Fa0/2").getIfDescription());
+                Assert.Equal("Desk 7", Switches.Port(app, "Fa0/2").getIfDescription());
                 Assert.Equal("static access", Switches.Port(app, "Gi0/1").getIfMode());
                 Assert.Equal("20", Switches.Port(app, "Fa0/3").getIfAccessVLAN());
                 Assert.Equal("none", Switches.Port(app, "Fa0/2").getIfVoiceVLAN());
+
+                Switches.Sw1Http(app);
+                Assert.Equal("Desk 7", Switches.Port(app, "Fa0/2").getIfDescription());
             }
         }
     
@@ -49,7 +59,8 @@ namespace PRILEDOR.Tests
         [Fact]
         public void OptionsDialogChangesAreAppliedToThePort()
         {
-            using (Switches switches = new Switches())
+            // Fa0/1 allows a range of VLANs.
+            using (Switches switches = new Switches(sw1 => sw1.Replace("allowed vlan 1,10,20", "allowed vlan 1,10-20")))
             using (App app = new App(""))
             {
                 Switches.Sw1Telnet(app);
@@ -85,6 +96,10 @@ namespace PRILEDOR.Tests
                     Ui.Call(access, "buttonUpdateIf_Click", access, EventArgs.Empty);
                 });
                 Assert.Equal("0011.2233.4477", Switches.Port(app, "Fa0/2").getSecureMAC());
+                // Opened again, the form shows the auth order just chosen.
+                IfOptionForm again = Options(app, "Fa0/2");
+                Assert.Equal("dot1x,mab", Ui.Get(() => Ui.Field<ComboBox>(again, "comboBoxAuthOrder").SelectedItem?.ToString()));
+                Ui.Run(() => again.Close());
 
                 Switches.Apply(app);
                 Switches.Refresh(app);

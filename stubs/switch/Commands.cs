@@ -242,7 +242,7 @@ namespace StandInSwitch
             bool down;
             LinkState(port, out down);
             string mode = Val(c, "switchport mode");
-            string adm = mode == "trunk" ? "trunk" : mode == "access" ? "static access" : "dynamic auto";
+            string adm = mode == "trunk" ? "trunk" : mode == "access" ? "static access" : mode == "dynamic desirable" ? mode : "dynamic auto";
             string voice = Val(c, "switchport voice vlan");
             return "Name: " + port + "\nSwitchport: " + (Has(c, "shutdown") ? "Disabled" : "Enabled")
                 + "\nAdministrative Mode: " + adm + "\nOperational Mode: " + (down ? "down" : adm == "trunk" ? "trunk" : "static access")
