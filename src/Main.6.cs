@@ -23,9 +23,9 @@ namespace PRILEDOR
         private void buttonStartSearch_Click(object sender, EventArgs e)
         {
 
-            if (curSwitch == null || curSiteName == null) MessageBox.Show("Please select at least one switch"); // check for null switch
+            if (curSwitch == null || curSiteName == null) { MessageBox.Show("Please select at least one switch"); return; } // check for null switch
             else
-                if (textBoxIPMAC.Text == null || textBoxIPMAC.Text == "") MessageBox.Show("Empty textbox?");
+                if (textBoxIPMAC.Text == null || textBoxIPMAC.Text == "") { MessageBox.Show("Empty textbox?"); return; }
                 else
                     if (curSwitchName != "" && comboBoxSearchFor.SelectedItem.ToString() == "MAC address" && comboBoxScope.SelectedItem.ToString() == "Current switch" && textBoxIPMAC.Text != "")
                     {
@@ -154,6 +154,11 @@ namespace PRILEDOR
             // directly.
             this.Invoke(new modificaButton(changeButtonText), new object[] { "Start search", buttonStartSearch });
             buttonStartSearch.Enabled = true;
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
 
 
             string[] foundMAC;
@@ -516,9 +521,10 @@ namespace PRILEDOR
             catch (WebException)
             {
                 MessageBox.Show("Can't connect to server");
+                httpanswer = null;
             }
-            // resp is null only when the request failed, and then httpanswer is not assigned in
-            // this call.
+            // resp is null only when the request failed, and then httpanswer is null, so no
+            // earlier answer is reported again.
             if (resp != null)
             {
                 StreamReader reader = new StreamReader(resp.GetResponseStream());
@@ -833,7 +839,7 @@ namespace PRILEDOR
 
         private void comboBoxSelectModel_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (curSelectedModel != comboBoxSelectModel.SelectedItem.ToString())
+            if (curSelectedModel != comboBoxSelectModel.SelectedItem?.ToString())
             {
                 // loadSite gets null for the combo box that has no selection. Nothing is loaded
                 // when neither combo box has a selection.
@@ -866,7 +872,7 @@ namespace PRILEDOR
         {
             // The same selection rules apply as in comboBoxSelectModel_SelectedIndexChanged. Only
             // the field that is compared first differs.
-            if (curSelectedIOS != comboBoxSelectIOS.SelectedItem.ToString())
+            if (curSelectedIOS != comboBoxSelectIOS.SelectedItem?.ToString())
             {
                 if (comboBoxSelectModel.SelectedIndex >= 0 && comboBoxSelectIOS.SelectedIndex >= 0)
                 {

@@ -715,10 +715,12 @@ namespace PRILEDOR
         private void backgroundWorkerRefreshSelected_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.Invoke(new modificaButton(changeButtonText), "Refresh selected", buttonRefreshSelected);
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message);
             // The model and IOS selections are compared with the ones used at the last load. When
             // either has changed, the new selection is stored and the site list is reloaded
             // filtered by it, with null for a combo that has no selection.
-            if (curSelectedModel != comboBoxSelectModel.SelectedItem.ToString())
+            if (curSelectedModel != comboBoxSelectModel.SelectedItem?.ToString())
             {
                 if (comboBoxSelectModel.SelectedIndex >= 0 && comboBoxSelectIOS.SelectedIndex >= 0)
                 {
@@ -740,7 +742,7 @@ namespace PRILEDOR
                 }
 
             }
-            else if (curSelectedIOS != comboBoxSelectIOS.SelectedItem.ToString())
+            else if (curSelectedIOS != comboBoxSelectIOS.SelectedItem?.ToString())
             {
                 if (comboBoxSelectModel.SelectedIndex >= 0 && comboBoxSelectIOS.SelectedIndex >= 0)
                 {

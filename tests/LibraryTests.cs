@@ -134,6 +134,15 @@ namespace PRILEDOR.Tests
                 Assert.True(Shows(app, "sw2"));
                 Assert.False(Shows(app, "sw1"));
 
+                // A key typed into the model box leaves it with no selection, as Mono's ComboBox
+                // handles the key; refresh selected then lists the whole site again.
+                ComboBox typed = app.Field<ComboBox>("comboBoxSelectModel");
+                Ui.Run(() => Ui.Call(typed, "OnTextKeyPress", Ui.Field<Control>(typed, "textbox_ctrl"), new KeyPressEventArgs('C')));
+                Assert.Null(Ui.Get(() => typed.SelectedItem));
+                app.Click("buttonRefreshSelected_Click");
+                Ui.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerRefreshSelected").IsBusy && Shows(app, "sw1"), 120);
+                Ui.Run(() => Switches.Select(app.Field<ComboBox>("comboBoxSelectModel"), "WS-C2960X-24PS-L"));
+
                 TableLayoutPanel table = app.Field<TableLayoutPanel>("TableLayoutPanelSiteInfo");
                 Label sw2 = Ui.Get(() => table.Controls.OfType<Label>().Single(l => l.Text == "sw2"));
                 Ui.Run(() => Ui.Call(app.Main, "tmplabelName_DoubleClick", sw2, EventArgs.Empty));
@@ -172,7 +181,7 @@ namespace PRILEDOR.Tests
             Ui.Run(() =>
             {
                 Ui.Call(app.Main, "backgroundWorkerSearchIPMAC_DoWork", app.Main, null);
-                Ui.Call(app.Main, "backgroundWorkerSearchIPMAC_RunWorkerCompleted", app.Main, null);
+                Ui.Call(app.Main, "backgroundWorkerSearchIPMAC_RunWorkerCompleted", app.Main, new System.ComponentModel.RunWorkerCompletedEventArgs(null, null, false));
             });
         }
 
@@ -185,6 +194,11 @@ namespace PRILEDOR.Tests
                 app.Open("lab", "sw1");
                 Switches.WaitForRefresh(app);
                 Label results = app.Field<Label>("labelSearchIPMACResults");
+                // An empty box is refused before the licence check, so no search would start.
+                Ui.ClearMessages();
+                Ui.Run(() => Ui.Call(app.Main, "buttonStartSearch_Click", app.Main, EventArgs.Empty));
+                Assert.True(Ui.HasMessage("Empty textbox?"));
+                Assert.False(Ui.HasMessage("This function is available only in PRO or trial mode"));
                 Search(app, "0011.2233.4466", "Current switch");
                 Assert.Equal("Found MAC address: 0011.2233.4466 on interface: Fa0/2 of switch: sw1", Ui.Get(() => results.Text));
                 Search(app, "10.0.30.25", "Whole site");
