@@ -359,10 +359,10 @@ namespace PRILEDOR
             addToBuffer("time-range " + myTimeRange.getName());
             if (myTimeRange.getType() == 1)
             {
-                cfgString = "periodic ";
+                cfgString = "periodic";
                 foreach (String day in TimeRangeDays)
                     if (myTimeRange.getDays(day))
-                        cfgString += day;
+                        cfgString += " " + day;
                 cfgString += " " + myTimeRange.getStartTime() +
                              " to " + myTimeRange.getEndTime();
             }
@@ -1314,6 +1314,7 @@ namespace PRILEDOR
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream, System.Text.Encoding.UTF8);
                 header = reader.ReadToEnd();
+                response.Close();
                 Main.log("URL: " + url + " \n RESULTS: " + header);
             }
             catch (Exception e)
@@ -1592,6 +1593,7 @@ namespace PRILEDOR
                 runningConfig = configHTTP.Split('\n');
                 
             }
+            else return false;
             /* Get TimeRanges */
             this.TimeRange.Clear();
             dictionaryTimeRange.Clear();
@@ -1650,7 +1652,7 @@ namespace PRILEDOR
             foreach (string lines in runningConfig)
             {
                 //IF WORKING, OTHERWISE IGNORE!
-                if (lines.IndexOf("ip routing") >= 0)
+                if (lines.Trim() == "ip routing")
                 {
                     SetIPRouting(true);
                     SetLayer3("true");
@@ -1851,7 +1853,7 @@ namespace PRILEDOR
                             {
                                 tmpstr = lines2.Trim();
                                 tmpsh2 = tmpstr.Split(' ');
-                                curInterface.setIfDescription(tmpsh2[1]);
+                                curInterface.setIfDescription(tmpstr.Substring(tmpsh2[0].Length + 1));
                             }
                         }
                         else if (lines2.IndexOf("dhcp snooping trust") >= 0)
@@ -2683,7 +2685,7 @@ namespace PRILEDOR
                     foreach (string lines in runningConfig)
                     {
                         //IF WORKING, OTHERWISE IGNORE!
-                        if (lines.IndexOf("ip routing") >= 0)
+                        if (lines.Trim() == "ip routing")
                         {
                             SetIPRouting(true);
                             SetLayer3("true");
@@ -2927,7 +2929,7 @@ namespace PRILEDOR
                                     {
                                         tmpstr = lines2.Trim();
                                         tmpsh2 = tmpstr.Split(' ');
-                                        curInterface.setIfDescription(tmpsh2[1]);
+                                        curInterface.setIfDescription(tmpstr.Substring(tmpsh2[0].Length + 1));
                                     }
                                 }
                                 else if (lines2.IndexOf("dhcp snooping trust") >= 0)
@@ -3809,7 +3811,7 @@ namespace PRILEDOR
         {
             string configHTTP = "";
             string configCTR = "";
-            string[] configRunning = null;
+            string[] configRunning = new string[0];
             this.EnergyWise.Clear();
             dictionaryEnergyWise.Clear();
             string[] line;
@@ -3918,7 +3920,7 @@ namespace PRILEDOR
                                     }
                                     //Get Level
                                     int levelInt = 0;
-                                    for (int i = count + 1; i <= line.Count(); i++)
+                                    for (int i = count + 1; i < line.Count(); i++)
                                     {
                                         if (line[i].Trim() != "")
                                         {
@@ -4640,6 +4642,7 @@ namespace PRILEDOR
                 {
                     MessageBox.Show("Switch authentication failed ("+ GetName() + ")");
                     Main.log("Loggin fail");
+                    tc.CloseConnection();
                     return "0";
 
                 }
@@ -4648,6 +4651,7 @@ namespace PRILEDOR
             {
                 MessageBox.Show("Switch connection failed (" + GetName() + ")"); // or not exists
                 Main.log("Connection fail");
+                tc.CloseConnection();
                 return "0";
             }
             tc.CloseConnection();
@@ -5152,6 +5156,7 @@ namespace PRILEDOR
                 node.ParentNode.ReplaceChild(sw, node);
             }
             //Override PRILEDOR.xml
+            Main.fs.Close();
             Main.fs = new FileStream(Main.path + "/PRILEDOR.xml", FileMode.Truncate, FileAccess.ReadWrite, FileShare.ReadWrite);
             doc.Save(Main.fs);
         }
