@@ -78,7 +78,14 @@ namespace PRILEDOR
                     // Ids are matched as exact strings after splitting on commas, a range giving each
                     // id in it. For example, "1,5-7" checks the VLANs with ids "1", "5", "6" and "7".
                     String[] allowedVLANs = curIF.getVLANAllowed().Split(new char[] { ',' })
-                        .SelectMany(r => r.IndexOf("-") < 0 ? new[] { r } : Enumerable.Range(Int32.Parse(r.Split('-')[0]), Int32.Parse(r.Split('-')[1]) - Int32.Parse(r.Split('-')[0]) + 1).Select(id => id.ToString()))
+                        .SelectMany(r =>
+                        {
+                            string[] ends = r.Split('-');
+                            if (ends.Length == 1)
+                                return new[] { r };
+                            int first = Int32.Parse(ends[0]);
+                            return Enumerable.Range(first, Int32.Parse(ends[1]) - first + 1).Select(id => id.ToString());
+                        })
                         .ToArray();
                     // i tracks the position of the item just added, since SetItemCheckState takes
                     // an index. Each VLAN adds exactly one item, so i matches Items.Count - 1.
