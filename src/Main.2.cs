@@ -158,6 +158,7 @@ namespace PRILEDOR
             catch
             {
                 Main.log("Can't load XML file, I'll create a new one");
+                doc.RemoveAll();
 
                 XmlDeclaration xmldecl = doc.CreateXmlDeclaration("1.0", "UTF-8", "no");
                 XmlElement root = doc.DocumentElement;
@@ -274,6 +275,7 @@ namespace PRILEDOR
                 library.AppendChild(VerDemo);
 
 
+                fs.SetLength(0);
                 doc.Save(fs);
                 fs.Position = 0;
                 doc.Load(fs);
@@ -586,6 +588,7 @@ namespace PRILEDOR
                 xmldoc = new XmlDocument();
                 try
                 {
+                    fs.Position = 0;
                     xmldoc.Load(fs);
                 }
                 catch
@@ -846,8 +849,8 @@ namespace PRILEDOR
                     if (!backgroundWorkerProgress.IsBusy)
                     {
                         backgroundWorkerProgress.RunWorkerAsync();
-                        backgroundWorkerGetSwitchData.RunWorkerAsync();
                     }
+                    backgroundWorkerGetSwitchData.RunWorkerAsync();
                 }
             }
             else

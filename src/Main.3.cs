@@ -276,6 +276,7 @@ namespace PRILEDOR
             else
             {
                 TableLayoutPanelEnergyWise.Controls.Clear();
+                comboBoxQObj.Items.Clear();
                 log("Can't read EnergyWise from XML");
             }
         }

@@ -6,12 +6,18 @@ namespace PRILEDOR.Tests
 {
     public class StartTests : UiTest
     {
-        [Fact]
-        public void FirstStartCreatesTheLibraryAndKeepsTheLicenceOff()
+        [Theory]
+        [InlineData(null)]
+        // A library cut short: it is replaced by a new one.
+        [InlineData("<?xml version=\"1.0\" encoding=\"UTF-8\"?><Library><Sites><Site Name=\"lab\">")]
+        public void FirstStartCreatesTheLibraryAndKeepsTheLicenceOff(string library)
         {
             // As in a new process, before the options are read.
             Ui.Run(() => { Main.timeoutMS = 0; Main.previewCMD = false; });
-            using (App app = new App())
+            string data = Ui.TempDir();
+            if (library != null)
+                File.WriteAllText(Path.Combine(data, "PRILEDOR.xml"), library);
+            using (App app = new App(data: data))
             {
                 Ui.WaitForMessage("This is the first time you open PRILEDOR");
                 XmlDocument doc = new XmlDocument();
