@@ -283,7 +283,7 @@ namespace PRILEDOR
 
                 curSiteName = deviceTree.SelectedNode.Parent.Name;
                 curSwitchName = deviceTree.SelectedNode.Name;
-                // The refresh starts only when both workers are idle. loadSwitchData below does
+                // The refresh starts only when its worker is idle. loadSwitchData below does
                 // not wait for it. RunWorkerCompleted later repeats the label steps and calls
                 // populateFromXML.
                 if (!backgroundWorkerGetSwitchData.IsBusy)
@@ -295,8 +295,8 @@ namespace PRILEDOR
                     if (!backgroundWorkerProgress.IsBusy)
                     {
                         backgroundWorkerProgress.RunWorkerAsync();
-                        backgroundWorkerGetSwitchData.RunWorkerAsync();
                     }
+                    backgroundWorkerGetSwitchData.RunWorkerAsync();
                 }
                 loadSwitchData();
                 progressBarRefresh.Visible = false;
@@ -407,8 +407,8 @@ namespace PRILEDOR
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerGetSwitchData.RunWorkerAsync();
                 }
+                backgroundWorkerGetSwitchData.RunWorkerAsync();
             }
         }
         private void buttonRefresh_Click(object sender, EventArgs e)

@@ -74,13 +74,12 @@ namespace PRILEDOR
                 progressBarRefresh.Visible = true;
                 buttonStartSearch.Enabled = false;
 
-                // Both workers start together and only when the progress worker is idle. Otherwise
-                // neither starts.
+                // The progress worker is started only when it is idle; the search starts either way.
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerSearchIPMAC.RunWorkerAsync();
                 }
+                backgroundWorkerSearchIPMAC.RunWorkerAsync();
             }
 
 
@@ -529,6 +528,8 @@ namespace PRILEDOR
             {
                 StreamReader reader = new StreamReader(resp.GetResponseStream());
                 httpanswer = reader.ReadToEnd();
+                reader.Close();
+                resp.Close();
             }
         }
 
@@ -597,8 +598,8 @@ namespace PRILEDOR
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerCDPRefresh.RunWorkerAsync();
                 }
+                backgroundWorkerCDPRefresh.RunWorkerAsync();
             }
 
         }
@@ -660,8 +661,8 @@ namespace PRILEDOR
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerErrDisRefresh.RunWorkerAsync();
                 }
+                backgroundWorkerErrDisRefresh.RunWorkerAsync();
             }
         }
 
@@ -810,8 +811,8 @@ namespace PRILEDOR
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerRefreshLogs.RunWorkerAsync();
                 }
+                backgroundWorkerRefreshLogs.RunWorkerAsync();
             }
 
         }

@@ -356,11 +356,11 @@ namespace PRILEDOR
                 buttonRefreshEnergyWise.Enabled = false;
                 if (!backgroundWorkerProgress.IsBusy)
                 {
-                    // The progress worker and the EnergyWise worker are started together, and only
-                    // when neither is already running.
+                    // The progress worker is started only when it is idle; the EnergyWise worker
+                    // starts either way.
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerEnergyWise.RunWorkerAsync();
                 }
+                backgroundWorkerEnergyWise.RunWorkerAsync();
             }
         }
 
@@ -511,8 +511,8 @@ namespace PRILEDOR
                     {
 
                         backgroundWorkerProgress.RunWorkerAsync();
-                        backgroundWorkerEWQuery.RunWorkerAsync();
                     }
+                    backgroundWorkerEWQuery.RunWorkerAsync();
                 }
             }
             else
@@ -547,8 +547,8 @@ namespace PRILEDOR
                 if (!backgroundWorkerProgress.IsBusy)
                 {
                     backgroundWorkerProgress.RunWorkerAsync();
-                    backgroundWorkerEnergyWise.RunWorkerAsync();
                 }
+                backgroundWorkerEnergyWise.RunWorkerAsync();
             }
         }
 
@@ -660,7 +660,8 @@ namespace PRILEDOR
         //  Refresh Checked button event when clicked.
         private void buttonRefreshSelected_Click(object sender, EventArgs e)
         {
-            backgroundWorkerRefreshSelected.RunWorkerAsync();
+            if (!backgroundWorkerRefreshSelected.IsBusy)
+                backgroundWorkerRefreshSelected.RunWorkerAsync();
         }
 
         /// <summary>

@@ -121,7 +121,12 @@ namespace PRILEDOR.Tests
                 Assert.True(Shows(app, "sw1") && Shows(app, "127.0.0.3"));
                 Assert.False(Shows(app, "WS-C2960-24TT-L"));
 
-                app.Click("buttonRefreshSelected_Click");
+                // A second click while the first refresh runs is not a second refresh.
+                Ui.Run(() =>
+                {
+                    Ui.Call(app.Main, "buttonRefreshSelected_Click", app.Main, EventArgs.Empty);
+                    Ui.Call(app.Main, "buttonRefreshSelected_Click", app.Main, EventArgs.Empty);
+                });
                 Ui.WaitFor(() => Shows(app, "WS-C2960-24TT-L") && Shows(app, "15.0(2)EX5"), 120);
                 Assert.True(Shows(app, "WS-C2960X-24PS-L"));
                 Assert.True(Shows(app, "54.3 Watt"));

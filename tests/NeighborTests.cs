@@ -91,10 +91,32 @@ namespace PRILEDOR.Tests
                 Assert.Equal("10 Full (6.3 W)", Ui.Get(() => phone.SelectedItem.ToString()));
                 Assert.Equal("54.3 W", Ui.Get(() => app.Field<TextBox>("textBoxTotalWatt").Text));
 
+                // Clicked while a switch refresh runs the progress bar, the EnergyWise refresh runs too.
+                Ui.Run(() =>
+                {
+                    Ui.Call(app.Main, "pictureBoxRefreshConfig_Click", app.Main, EventArgs.Empty);
+                    Ui.Call(app.Main, "buttonRefreshEnergyWise_Click", app.Main, EventArgs.Empty);
+                });
+                Ui.WaitFor(() => app.Field<Button>("buttonRefreshEnergyWise").Enabled);
+                Switches.WaitForRefresh(app);
+
                 Ui.Run(() => phone.SelectedIndex = 5);
                 Assert.True(Ui.HasMessage("[DONE] Level changed to 5"));
                 RefreshEnergyWise(app);
                 Assert.Equal("5", app.Main.curSwitch.EnergyWise.Single(d => d.getName() == "SEP001122334455").getLevel());
+
+                // A query, and the EnergyWise refresh after it, run while a switch refresh runs.
+                Ui.Run(() =>
+                {
+                    Ui.Call(app.Main, "pictureBoxRefreshConfig_Click", app.Main, EventArgs.Empty);
+                    Switches.Select(app.Field<ComboBox>("comboBoxQType"), "Name");
+                    Switches.Select(app.Field<ComboBox>("comboBoxQObj"), "SEP001122334455");
+                    Switches.Select(app.Field<ComboBox>("comboBoxQLevel"), "7 Medium");
+                    Ui.Call(app.Main, "buttonSetEWQuery_Click", app.Main, EventArgs.Empty);
+                });
+                Ui.WaitForMessage("[DONE] Level changed to 7");
+                Ui.WaitFor(() => app.Field<Button>("buttonRefreshEnergyWise").Enabled);
+                Switches.WaitForRefresh(app);
 
                 Switches.Sw1Http(app);
                 Ui.Run(() =>
