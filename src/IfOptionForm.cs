@@ -266,9 +266,9 @@ namespace PRILEDOR
             string allowedVlansString = "";
             foreach (Object item in checkedListBoxAllowedVLAN.CheckedItems)
             {
-                ComboBoxItem selectedtCecVLAN = item as ComboBoxItem;
+                ComboBoxItem checkedVLAN = item as ComboBoxItem;
                 if (allowedVlansString != "") allowedVlansString += ",";
-                allowedVlansString += selectedtCecVLAN.Text;
+                allowedVlansString += checkedVLAN.Text;
 
             }
             // Skipped when nothing is checked, when the stored value is "ALL", or when the joined

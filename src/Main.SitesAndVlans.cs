@@ -62,11 +62,11 @@ namespace PRILEDOR
                     // or empty directory throws and lands in the catch. The first checked switch
                     // fills the first slot and the second fills the second. Any further check is
                     // left ticked but recorded nowhere.
-                    FileSystemInfo configDir = new DirectoryInfo(path + "/Sites/" + curSiteName + "/" + tmp.Name).GetFileSystemInfos().OrderByDescending(fi => fi.CreationTime).First();
+                    FileSystemInfo newestConfig = new DirectoryInfo(path + "/Sites/" + curSiteName + "/" + tmp.Name).GetFileSystemInfos().OrderByDescending(fi => fi.CreationTime).First();
                     if (firstSwitchConfigPath == null)
-                        firstSwitchConfigPath = configDir.FullName;
+                        firstSwitchConfigPath = newestConfig.FullName;
                     else if (secondSwitchConfigPath == null)
-                        secondSwitchConfigPath = configDir.FullName;
+                        secondSwitchConfigPath = newestConfig.FullName;
                 }
                 catch
                 {
@@ -82,10 +82,10 @@ namespace PRILEDOR
                 {
                     // The newest entry is looked up again, so a slot is cleared only if it still
                     // equals that path.
-                    FileSystemInfo configDir = new DirectoryInfo(path + "/Sites/" + curSiteName + "/" + tmp.Name).GetFileSystemInfos().OrderByDescending(fi => fi.CreationTime).First();
-                    if (firstSwitchConfigPath == configDir.FullName)
+                    FileSystemInfo newestConfig = new DirectoryInfo(path + "/Sites/" + curSiteName + "/" + tmp.Name).GetFileSystemInfos().OrderByDescending(fi => fi.CreationTime).First();
+                    if (firstSwitchConfigPath == newestConfig.FullName)
                         firstSwitchConfigPath = null;
-                    else if (secondSwitchConfigPath == configDir.FullName)
+                    else if (secondSwitchConfigPath == newestConfig.FullName)
                         secondSwitchConfigPath = null;
                 }
                 catch

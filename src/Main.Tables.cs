@@ -69,12 +69,12 @@ namespace PRILEDOR
             // The list and the dictionary are cleared together so they stay in step.
             curSwitch.VLANs.Clear();
             curSwitch.dictionaryVLAN.Clear();
-            XmlNodeList xnlSites = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/VLANs/VLAN");
-            if (xnlSites.Count > 0)
+            XmlNodeList xnlVLANs = xmlConfig.SelectNodes("/Library/Sites/Site[@Name=" + XPathLiteral(curSiteName) + "]/Switches/Switch[@Name=" + XPathLiteral(curSwitchName) + "]/VLANs/VLAN");
+            if (xnlVLANs.Count > 0)
             {
-                log("Read " + xnlSites.Count + " VLAN from XML");
+                log("Read " + xnlVLANs.Count + " VLAN from XML");
 
-                foreach (XmlNode xn in xnlSites)
+                foreach (XmlNode xn in xnlVLANs)
                 {
                     VLAN vlan = new VLAN("dummy");
                     vlan = curSwitch.addVLAN(xn.Attributes["ID"].Value);

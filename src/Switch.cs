@@ -952,12 +952,12 @@ namespace PRILEDOR
                 addToBuffer("exit");
             }
         }
-        public void setEWKeywords(string ifName, string name)
+        public void setEWKeywords(string ifName, string keywords)
         {
-            if (name != "")
+            if (keywords != "")
             {
                 addToBuffer("interface " + ifName);
-                addToBuffer("energywise keywords " + name);
+                addToBuffer("energywise keywords " + keywords);
                 addToBuffer("exit");
             }
             else
@@ -1306,16 +1306,16 @@ namespace PRILEDOR
             request.Headers.Add("Authorization", "Basic " + Convert.ToBase64String(new ASCIIEncoding().GetBytes(userNamePass)));
             request.Timeout = 10000;
 
-            String header = null;
+            String answer = null;
             try
             {
                 WebResponse response = request.GetResponse();
 
                 Stream dataStream = response.GetResponseStream();
                 StreamReader reader = new StreamReader(dataStream, System.Text.Encoding.UTF8);
-                header = reader.ReadToEnd();
+                answer = reader.ReadToEnd();
                 response.Close();
-                Main.log("URL: " + url + " \n RESULTS: " + header);
+                Main.log("URL: " + url + " \n RESULTS: " + answer);
             }
             catch (Exception e)
             {
@@ -1328,23 +1328,23 @@ namespace PRILEDOR
                     MessageBox.Show(e.Message);
                 return null;
             }
-            if (header != null)
+            if (answer != null)
             {
 
                 string[] multi;
-                if (header.IndexOf("<DL>") > 0)
+                if (answer.IndexOf("<DL>") > 0)
                 {
-                    multi = header.Split(new string[] { "<DL>" }, StringSplitOptions.None);
+                    multi = answer.Split(new string[] { "<DL>" }, StringSplitOptions.None);
                     multi = multi[1].Split(new string[] { "</FORM>" }, StringSplitOptions.None);
                 }
-                else if (header.IndexOf("CR\">") > 0)
+                else if (answer.IndexOf("CR\">") > 0)
                 {
-                    multi = header.Split(new string[] { "CR\">" }, StringSplitOptions.None);
+                    multi = answer.Split(new string[] { "CR\">" }, StringSplitOptions.None);
                     multi = multi[1].Split(new string[] { "</FORM>" }, StringSplitOptions.None);
                 }
                 else
                 {
-                    multi = header.Split(new string[] { "</FORM>" }, StringSplitOptions.None);
+                    multi = answer.Split(new string[] { "</FORM>" }, StringSplitOptions.None);
 
                 }
 
@@ -3811,7 +3811,7 @@ namespace PRILEDOR
         {
             string configHTTP = "";
             string configCTR = "";
-            string[] configRunning = new string[0];
+            string[] childLevelLines = new string[0];
             this.EnergyWise.Clear();
             dictionaryEnergyWise.Clear();
             string[] line;
@@ -3829,7 +3829,7 @@ namespace PRILEDOR
             {
 
                 string tmpstr = configCTR;
-                configRunning = tmpstr.Split('\n');
+                childLevelLines = tmpstr.Split('\n');
             }
 
             if (configHTTP != null && configHTTP != "")
@@ -3933,7 +3933,7 @@ namespace PRILEDOR
                                     if (deviceid != null)
                                     {
                                         ArrayList levels = new ArrayList();
-                                        foreach (string levelline in configRunning)
+                                        foreach (string levelline in childLevelLines)
                                         {
                                             if (levelline.IndexOf(deviceid) >= 0)
                                             {
@@ -3984,7 +3984,7 @@ namespace PRILEDOR
         {
             string my_read = "";
             string configCTR = "";
-            string[] configRunning = null;
+            string[] childLevelLines = null;
             this.EnergyWise.Clear();
             dictionaryEnergyWise.Clear();
             string[] line;
@@ -4003,7 +4003,7 @@ namespace PRILEDOR
             {
 
                 string tmpstr = configCTR;
-                configRunning = tmpstr.Split('\n');
+                childLevelLines = tmpstr.Split('\n');
             }
 
             if (my_read != null || my_read != "")
@@ -4097,7 +4097,7 @@ namespace PRILEDOR
                                     if (deviceid != null)
                                     {
                                         ArrayList levels = new ArrayList();
-                                        foreach (string levelline in configRunning)
+                                        foreach (string levelline in childLevelLines)
                                         {
                                             if (levelline.IndexOf(deviceid) >= 0)
                                             {
@@ -4366,7 +4366,7 @@ namespace PRILEDOR
             my_read = iosOverHTTP("show logging CR");
 
             string[] tmp;
-            Boolean OIDbuffer = false;
+            Boolean inLogBuffer = false;
             logs = null;
 
             if (my_read != null)
@@ -4377,10 +4377,10 @@ namespace PRILEDOR
                     //Recovery
                     if (a.IndexOf("Log Buffer") >= 0)
                     {
-                        OIDbuffer = true;
+                        inLogBuffer = true;
                     }
 
-                    if (OIDbuffer)
+                    if (inLogBuffer)
                     {
                         logs += a + "\n";
                     }
@@ -4398,7 +4398,7 @@ namespace PRILEDOR
             my_read = SendCMDToSwitch("show logging");
 
             string[] tmp;
-            Boolean OIDbuffer = false;
+            Boolean inLogBuffer = false;
             logs = null;
 
             if (my_read != null)
@@ -4409,10 +4409,10 @@ namespace PRILEDOR
                     //Recovery
                     if (a.IndexOf("Log Buffer") >= 0)
                     {
-                        OIDbuffer = true;
+                        inLogBuffer = true;
                     }
 
-                    if (OIDbuffer)
+                    if (inLogBuffer)
                     {
                         logs += a + "\n";
                     }
@@ -4576,7 +4576,7 @@ namespace PRILEDOR
             string[] tmpsh, tmpsh2;
             string tmpr, tmp;
 
-            List<string> tmProlist = new List<string>();
+            List<string> macList = new List<string>();
             if (ifname != "")
             {
                 my_read = SendCMDToSwitch("show mac-address-table interface " + ifname);
@@ -4592,11 +4592,11 @@ namespace PRILEDOR
                         tmpsh2 = a.Split(new string[] { "DYNAMIC" }, StringSplitOptions.None);
                         tmp = tmpsh2[0].Trim();
                         tmpsh2 = tmp.Split(' ');
-                        if(!tmProlist.Contains(tmpsh2.Last()))tmProlist.Add(tmpsh2.Last());
+                        if(!macList.Contains(tmpsh2.Last()))macList.Add(tmpsh2.Last());
                     }
                 }
             }
-            return tmProlist;
+            return macList;
         }
 
         /// <summary>

@@ -19,11 +19,11 @@ namespace PRILEDOR.Tests
         public Switches(Func<string, string> sw1 = null)
         {
             string dir = Ui.TempDir();
-            string stubs = AppDomain.CurrentDomain.BaseDirectory;
+            string outputDir = AppDomain.CurrentDomain.BaseDirectory;
             State1 = Path.Combine(dir, "sw1.txt");
             State2 = Path.Combine(dir, "sw2.txt");
-            File.Copy(Path.Combine(stubs, "sw1.txt"), State1);
-            File.Copy(Path.Combine(stubs, "sw2.txt"), State2);
+            File.Copy(Path.Combine(outputDir, "sw1.txt"), State1);
+            File.Copy(Path.Combine(outputDir, "sw2.txt"), State2);
             if (sw1 != null)
                 File.WriteAllText(State1, sw1(File.ReadAllText(State1)));
             server1 = new SwitchServer(Sw1, State1);
@@ -74,10 +74,6 @@ namespace PRILEDOR.Tests
             QuickConnect(app, Sw1, "admin", "pw", "en", "HTTP");
         }
 
-        /// <summary>
-        /// Waits for the refresh and for the progress bar's worker: while that one runs, the
-        /// other refresh buttons start nothing.
-        /// </summary>
         public static void Sw2Http(App app)
         {
             QuickConnect(app, Sw2, "netadmin", "sw2pw", "sw2en", "HTTP");
@@ -88,6 +84,9 @@ namespace PRILEDOR.Tests
             combo.SelectedIndex = combo.FindStringExact(text);
         }
 
+        /// <summary>
+        /// Waits for the refresh and for the progress bar's worker.
+        /// </summary>
         public static void WaitForRefresh(App app)
         {
             Ui.WaitFor(() => !app.Field<System.ComponentModel.BackgroundWorker>("backgroundWorkerGetSwitchData").IsBusy && app.Field<Button>("buttonRefresh").Enabled, 120);
