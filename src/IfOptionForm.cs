@@ -90,10 +90,8 @@ namespace PRILEDOR
                     // i tracks the position of the item just added, since SetItemCheckState takes
                     // an index. Each VLAN adds exactly one item, so i matches Items.Count - 1.
                     int i = 0;
-                    foreach (VLAN v in curSwitch.VLANs)
+                    foreach (VLAN vlan in curSwitch.VLANs)
                     {
-
-                        VLAN vlan = v;
                         checkedListBoxAllowedVLAN.Items.Add(new ComboBoxItem(vlan.getVLANName(), vlan.getVLANId()));
                         if (allowedVLANs.Contains(vlan.getVLANId()))
                         {
@@ -106,10 +104,8 @@ namespace PRILEDOR
                 else
                 {
                     int i = 0; 
-                    foreach (VLAN v in curSwitch.VLANs)
+                    foreach (VLAN vlan in curSwitch.VLANs)
                     {
-
-                        VLAN vlan = v;
                         checkedListBoxAllowedVLAN.Items.Add(new ComboBoxItem(vlan.getVLANName(), vlan.getVLANId()));
                         i++;
                     }
@@ -139,10 +135,8 @@ namespace PRILEDOR
 
             // "no-guest-vlan" is listed first, ahead of every VLAN id of the switch.
             comboBoxguestVLAN.Items.Add(new ComboBoxItem("", "no-guest-vlan"));
-             foreach (VLAN v in curSwitch.VLANs)
+             foreach (VLAN vlan in curSwitch.VLANs)
              {
-
-                    VLAN vlan = v;
                     comboBoxguestVLAN.Items.Add(new ComboBoxItem("", vlan.getVLANId()));					
              }
             // An empty stored guest VLAN leaves the combo unselected, so the update handler

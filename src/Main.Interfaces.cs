@@ -453,9 +453,8 @@ namespace PRILEDOR
                 comboBoxIfAccessVLAN.Items.Clear();
 
                 // Fill VLAN
-                foreach (VLAN vlan in curSwitch.VLANs)
+                foreach (VLAN curVlan in curSwitch.VLANs)
                 {
-                    VLAN curVlan = (VLAN)vlan;
                     // The access VLAN id is compared as text, so a matching id selects the item as
                     // it is added. With no match, no item is selected and the box stays blank.
                     if (netif.getIfAccessVLAN() == curVlan.getVLANId())
@@ -492,9 +491,8 @@ namespace PRILEDOR
                 if (netif.getIfVoiceVLAN() == "0" || netif.getIfVoiceVLAN() == "none")
                     comboBoxIfVoiceVLAN.SelectedIndex = 0;
 
-                foreach (VLAN vlan in curSwitch.VLANs)
+                foreach (VLAN curVlan in curSwitch.VLANs)
                 {
-                    VLAN curVlan = (VLAN)vlan;
                     if (netif.getIfVoiceVLAN() == curVlan.getVLANId())
                     {
                         comboBoxIfVoiceVLAN.SelectedIndex = comboBoxIfVoiceVLAN.Items.Add(new ComboBoxItem(curVlan.getVLANName(), curVlan.getVLANId()));
@@ -530,9 +528,8 @@ namespace PRILEDOR
             #region Select VLAN
             comboBoxSelectVLAN.Items.Clear();
             // Fill
-            foreach (VLAN vlan in curSwitch.VLANs)
+            foreach (VLAN curVlan in curSwitch.VLANs)
             {
-                VLAN curVlan = (VLAN)vlan;
                 comboBoxSelectVLAN.Items.Add(new ComboBoxItem(curVlan.getVLANName(), curVlan.getVLANId()));
             }
             #endregion

@@ -913,8 +913,7 @@ namespace PRILEDOR
 
             // The node's Name holds the path of a saved configuration file, and the whole file is
             // read into the box.
-            string savedCFG = File.ReadAllText(treeViewReview.SelectedNode.Name);
-            richTextBoxSavedConfig.Text = savedCFG;
+            richTextBoxSavedConfig.Text = File.ReadAllText(treeViewReview.SelectedNode.Name);
 
         }
 

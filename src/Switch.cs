@@ -260,7 +260,7 @@ namespace PRILEDOR
         public bool GetSTPPortFastBpduguard() { return portfastBpduguard; }
         public bool GetSTPPortFastBpdufilter() { return portfastBpdufilter; }
         public bool GetIPRouting() { return ipRouting; }
-        public string GetLayer3() { if (layer3 == null) return null; else return layer3.ToString(); }
+        public string GetLayer3() { return layer3; }
         public string GetDefaultGateway() { return defaultGateway; }
         public string GetAll() { return name + ip + username + site + password + enable_password; }
         public string GetConnType() { return connectionType; }
@@ -733,8 +733,7 @@ namespace PRILEDOR
         {
             if (mode)
             {
-                string tmp = SendCMDToSwitch("ip routing", true);
-                return tmp;
+                return SendCMDToSwitch("ip routing", true);
             }
             else
             {
@@ -1535,8 +1534,7 @@ namespace PRILEDOR
 
             if (configHTTP != "" )
             {
-                tmpstr = configHTTP;
-                foreach (string lines in tmpstr.Split('\n'))
+                foreach (string lines in configHTTP.Split('\n'))
                 {
 
                     if (lines.IndexOf("Cisco IOS Software") >= 0)
@@ -1546,16 +1544,14 @@ namespace PRILEDOR
                     }
                     else if (lines.IndexOf("Model number") >= 0)
                     {
-                        tmpsh = lines;
-                        tmpsh2 = tmpsh.Split(':');
+                        tmpsh2 = lines.Split(':');
                         if (tmpsh2[1] != null)
                             SetModel(tmpsh2[1].Trim());
 
                     }
                     else if (lines.IndexOf("System serial number") >= 0)
                     {
-                        tmpsh = lines;
-                        tmpsh2 = tmpsh.Split(':');
+                        tmpsh2 = lines.Split(':');
                         if (tmpsh2[1] != null)
                             SetSerial(tmpsh2[1].Trim());
                     }
@@ -1570,8 +1566,7 @@ namespace PRILEDOR
             if (configHTTP == null) return false;
             if (configHTTP != "" )
             {
-                tmpstr = configHTTP;
-                foreach (string lines in tmpstr.Split('\n'))
+                foreach (string lines in configHTTP.Split('\n'))
                 {
 
                     if (lines.IndexOf("EnergyWise is Enabled") >= 0)
@@ -2278,8 +2273,7 @@ namespace PRILEDOR
                 {
                     if (lines.IndexOf(':') >= 0)
                     {
-                        tmpsh = lines;
-                        tmpsh2 = tmpsh.Split(':');
+                        tmpsh2 = lines.Split(':');
                         //----------VTP MODE-------------
                         if (tmpsh2[0].Trim() == "VTP Operating Mode")
                         {
@@ -2305,8 +2299,7 @@ namespace PRILEDOR
                 {
                     if (lines.IndexOf(':') >= 0)
                     {
-                        tmpsh = lines;
-                        tmpsh2 = tmpsh.Split(':');
+                        tmpsh2 = lines.Split(':');
                         //----------VTP PSWD-------------
                         if (tmpsh2[0].Trim() == "VTP Password")
                         {
@@ -2517,9 +2510,7 @@ namespace PRILEDOR
                     /* GET SW IOS VERSION */
                     if (my_read != null)
                     {
-                        tmpstr = my_read;
-
-                        foreach (string lines in tmpstr.Split('\n'))
+                        foreach (string lines in my_read.Split('\n'))
                         {
 
                             if (lines.IndexOf("Cisco IOS Software") >= 0)
@@ -2529,16 +2520,14 @@ namespace PRILEDOR
                             }
                             else if (lines.IndexOf("Model number") >= 0)
                             {
-                                tmpsh = lines;
-                                tmpsh2 = tmpsh.Split(':');
+                                tmpsh2 = lines.Split(':');
                                 if (tmpsh2[1] != null)
                                     SetModel(tmpsh2[1].Trim());
 
                             }
                             else if (lines.IndexOf("System serial number") >= 0)
                             {
-                                tmpsh = lines;
-                                tmpsh2 = tmpsh.Split(':');
+                                tmpsh2 = lines.Split(':');
                                 if (tmpsh2[1] != null)
                                     SetSerial(tmpsh2[1].Trim());
                             }
@@ -2577,9 +2566,7 @@ namespace PRILEDOR
                         return false;
                     if (my_read != "")
                     {
-                        tmpstr = my_read;
-
-                        foreach (string lines in tmpstr.Split('\n'))
+                        foreach (string lines in my_read.Split('\n'))
                         {
 
                             if (lines.IndexOf("EnergyWise is Enabled") >= 0)
@@ -3425,8 +3412,7 @@ namespace PRILEDOR
                         {
                             if (lines.IndexOf(':') >= 0)
                             {
-                                tmpsh = lines;
-                                tmpsh2 = tmpsh.Split(':');
+                                tmpsh2 = lines.Split(':');
                                 //----------VTP MODE-------------
                                 if (tmpsh2[0].Trim() == "VTP Operating Mode")
                                 {
@@ -3478,8 +3464,7 @@ namespace PRILEDOR
                         {
                             if (lines.IndexOf(':') >= 0)
                             {
-                                tmpsh = lines;
-                                tmpsh2 = tmpsh.Split(':');
+                                tmpsh2 = lines.Split(':');
                                 //----------VTP PSWD-------------
                                 if (tmpsh2[0].Trim() == "VTP Password")
                                 {
@@ -3742,7 +3727,7 @@ namespace PRILEDOR
 
         public void refreshEnergyWiseNeiHTTP()
         {
-            string configHTTP = "", tmpstr;
+            string configHTTP = "";
             string[] tmpsh1, tmpsh2;
             int port = 0;
             EnergyWiseNei.Clear();
@@ -3752,8 +3737,7 @@ namespace PRILEDOR
             if (configHTTP != null && configHTTP != "")
             {
 
-                tmpstr = configHTTP;
-                foreach (string lines in tmpstr.Split('\n'))
+                foreach (string lines in configHTTP.Split('\n'))
                 {
                     if (lines.IndexOf(":") >= 0)
                     {
@@ -3786,8 +3770,7 @@ namespace PRILEDOR
             if (my_read != null || my_read != "")
             {
 
-                string tmpstr = my_read;
-                foreach (string lines in tmpstr.Split('\n'))
+                foreach (string lines in my_read.Split('\n'))
                 {
                     if (lines.IndexOf(":") >= 0)
                     {
@@ -3828,14 +3811,12 @@ namespace PRILEDOR
             if (configCTR != null && configCTR != "")
             {
 
-                string tmpstr = configCTR;
-                childLevelLines = tmpstr.Split('\n');
+                childLevelLines = configCTR.Split('\n');
             }
 
             if (configHTTP != null && configHTTP != "")
             {
-                string tmpstr2 = configHTTP;
-                string[] tmpstr = tmpstr2.Split('\n');
+                string[] tmpstr = configHTTP.Split('\n');
 
                 string pastLine = "";
                 //Get Total Watt Consumed
@@ -4002,14 +3983,12 @@ namespace PRILEDOR
             if (configCTR != null || configCTR != "")
             {
 
-                string tmpstr = configCTR;
-                childLevelLines = tmpstr.Split('\n');
+                childLevelLines = configCTR.Split('\n');
             }
 
             if (my_read != null || my_read != "")
             {
-                string tmpstr2 = my_read;
-                string[] tmpstr = tmpstr2.Split('\n');
+                string[] tmpstr = my_read.Split('\n');
 
                 string pastLine = "";
                 //Get Total Watt Consumed
@@ -4164,24 +4143,21 @@ namespace PRILEDOR
             configHTTP = iosOverHTTP("show cdp nei det");
             if (configHTTP != null && configHTTP != "")
             {
-                string tmpstr2 = configHTTP;
-                var tmpstr = tmpstr2.Split('\n');
+                var tmpstr = configHTTP.Split('\n');
 
                 foreach (string lines in tmpstr)
                 {
                     //----------Device ID----------
                     if (lines.IndexOf("Device ID:") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         multi2 = multi[1].Split('&');
                         tmpCDP = addCDPEntry(multi2[0].Trim());
                     }
                     //----------IP address:----------
                     if (lines.IndexOf("IP address:") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         tmpCDP.setDeviceIP(multi[1].Trim());
                         foreach (string line in EnergyWiseNei)
                         {
@@ -4191,31 +4167,27 @@ namespace PRILEDOR
                     //---------Platform-----------
                     if (lines.IndexOf("Platform:") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         multi2 = multi[1].Split(',');
                         tmpCDP.setDevicePlatform(multi2[0].Trim());
                     }
                     //--------Capabilities--------
                     if (lines.IndexOf("Capabilities:") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         tmpCDP.setDeviceCap(multi[2].Trim());
                     }
                     //-------Interface--------
                     if (lines.IndexOf("Interface:") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         multi2 = multi[1].Split(',');
                         tmpCDP.setDeviceIf(multi2[0].Trim());
                     }
                     //------Port ID (outgoing port)--------
                     if (lines.IndexOf("Port ID (outgoing port)") >= 0)
                     {
-                        string tmpline = lines;
-                        multi = tmpline.Split(':');
+                        multi = lines.Split(':');
                         tmpCDP.setDevicePortId(multi[2].Trim());
                     }
                 }
@@ -4241,24 +4213,21 @@ namespace PRILEDOR
             my_read = SendCMDToSwitch("show cdp nei det");
             //get CDP Neighbor infomration
             //-----------------------
-            string tmpstr2 = my_read;
-            var tmpstr = tmpstr2.Split('\n');
+            var tmpstr = my_read.Split('\n');
 
             foreach (string lines in tmpstr)
             {
                 //----------Device ID----------
                 if (lines.IndexOf("Device ID:") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     multi2 = multi[1].Split('&');
                     tmpCDP = addCDPEntry(multi2[0].Trim());
                 }
                 //----------IP address:----------
                 if (lines.IndexOf("IP address:") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     tmpCDP.setDeviceIP(multi[1].Trim());
                     foreach (string line in EnergyWiseNei)
                     {
@@ -4268,31 +4237,27 @@ namespace PRILEDOR
                 //---------Platform-----------
                 if (lines.IndexOf("Platform:") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     multi2 = multi[1].Split(',');
                     tmpCDP.setDevicePlatform(multi2[0].Trim());
                 }
                 //--------Capabilities--------
                 if (lines.IndexOf("Capabilities:") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     tmpCDP.setDeviceCap(multi[2].Trim());
                 }
                 //-------Interface--------
                 if (lines.IndexOf("Interface:") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     multi2 = multi[1].Split(',');
                     tmpCDP.setDeviceIf(multi2[0].Trim());
                 }
                 //------Port ID (outgoing port)--------
                 if (lines.IndexOf("Port ID (outgoing port)") >= 0)
                 {
-                    string tmpline = lines;
-                    multi = tmpline.Split(':');
+                    multi = lines.Split(':');
                     tmpCDP.setDevicePortId(multi[2].Trim());
                 }
             }
@@ -4312,8 +4277,7 @@ namespace PRILEDOR
 
             if (my_read != null)
             {
-                string tmpr = my_read;
-                foreach (string line in tmpr.Split('\n'))
+                foreach (string line in my_read.Split('\n'))
                 {
                     if (line.IndexOf("err-disabled") >= 0)
                     {
@@ -4342,8 +4306,7 @@ namespace PRILEDOR
 
             if (my_read != null)
             {
-                string tmpr = my_read;
-                foreach (string line in tmpr.Split('\n'))
+                foreach (string line in my_read.Split('\n'))
                 {
                     if (line.IndexOf("err-disabled") >= 0)
                     {
@@ -4432,14 +4395,13 @@ namespace PRILEDOR
             if(value == "") return null;
 
             string my_read = "";
-            string[] tmpsh, tmpsh2; int count; string tmpr, tmp;
+            string[] tmpsh, tmpsh2; int count; string tmp;
             if (type == "MAC")
             {
                 my_read = SendCMDToSwitch("show mac-address-table address " + value);
                 if (my_read != null)
                 {
-                    tmpr = my_read;
-                    tmpsh = tmpr.Split('\n');
+                    tmpsh = my_read.Split('\n');
                     count = 0;
 
                     foreach (string a in tmpsh)
@@ -4470,8 +4432,7 @@ namespace PRILEDOR
                     my_read = SendCMDToSwitch("show mac-address-table address " + tmp);
                     if (my_read != null)
                     {
-                        tmpr = my_read;
-                        tmpsh = tmpr.Split('\n');
+                        tmpsh = my_read.Split('\n');
                         count = 0;
 
                         foreach (string a in tmpsh)
@@ -4504,14 +4465,13 @@ namespace PRILEDOR
             if (value == "") return null;
 
             string my_read = "";
-            string[] tmpsh, tmpsh2; int count; string tmpr, tmp;
+            string[] tmpsh, tmpsh2; int count; string tmp;
             if (type == "MAC")
             {
                 my_read = iosOverHTTP("show mac address-table address " + value + " CR");
                 if (my_read != null)
                 {
-                    tmpr = my_read;
-                    tmpsh = tmpr.Split('\n');
+                    tmpsh = my_read.Split('\n');
                     count = 0;
 
                     foreach (string a in tmpsh)
@@ -4543,8 +4503,7 @@ namespace PRILEDOR
                     my_read = iosOverHTTP("show mac address-table address " + tmp + " CR");
                     if (my_read != null)
                     {
-                        tmpr = my_read;
-                        tmpsh = tmpr.Split('\n');
+                        tmpsh = my_read.Split('\n');
                         count = 0;
 
                         foreach (string a in tmpsh)
@@ -4574,7 +4533,7 @@ namespace PRILEDOR
         {
             string my_read;
             string[] tmpsh, tmpsh2;
-            string tmpr, tmp;
+            string tmp;
 
             List<string> macList = new List<string>();
             if (ifname != "")
@@ -4582,8 +4541,7 @@ namespace PRILEDOR
                 my_read = SendCMDToSwitch("show mac-address-table interface " + ifname);
 
                 // get refreshed mac list
-                tmpr = my_read;
-                tmpsh = tmpr.Split('\n');
+                tmpsh = my_read.Split('\n');
 
                 foreach (string a in tmpsh)
                 {
