@@ -1,6 +1,6 @@
-// Stand-in for a Cisco IOS switch (a device, not rebuilt), used to run PRILEDOR against.
-// Exec commands: every reply is built from the state, in the shapes PRILEDOR's parsers read
-// (../shared/switch-protocol.md section 5). Output lines end with "\n".
+// Stand-in for a Cisco IOS switch, used to run PRILEDOR against.
+// Exec commands: every reply is built from the state, in the shapes PRILEDOR's parsers read.
+// Output lines end with "\n".
 using System;
 using System.Collections.Generic;
 using System.Globalization;

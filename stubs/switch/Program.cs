@@ -1,4 +1,4 @@
-// Stand-in for a Cisco IOS switch (a device, not rebuilt), used to run PRILEDOR against.
+// Stand-in for a Cisco IOS switch, used to run PRILEDOR against.
 // Usage: mono StandInSwitch.exe <ip> <statefile>   (serves Telnet on ip:23 and HTTP on ip:80)
 using System;
 using System.Threading;

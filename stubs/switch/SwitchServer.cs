@@ -1,4 +1,4 @@
-// Stand-in for a Cisco IOS switch (a device, not rebuilt), used to run PRILEDOR against.
+// Stand-in for a Cisco IOS switch, used to run PRILEDOR against.
 // SwitchServer: Telnet (port 23) and HTTP (port 80) on one address, each connection on its
 // own thread, all sharing one SwitchState.
 using System;

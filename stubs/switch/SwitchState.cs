@@ -1,4 +1,4 @@
-// Stand-in for a Cisco IOS switch (a device, not rebuilt), used to run PRILEDOR against.
+// Stand-in for a Cisco IOS switch, used to run PRILEDOR against.
 // SwitchState: the state of one switch, loaded from and saved to a plain-text file, and the
 // configuration-mode commands that change it.
 //
